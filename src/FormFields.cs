@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 
 namespace PD2015
 {
-    public class FormFields : Form
+    public partial class FormFields : Form
     {
         private DataStore DataStore => DataStore.Instance;
         private List<ProcessField> LocalProcessFields { get; set; } = new List<ProcessField>();

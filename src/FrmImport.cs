@@ -72,7 +72,7 @@ namespace PD2015
                 foreach (var directory in dirList)
                 {
                     // Takes the last path segment, so "C:\exp\Sales" gives "Sales".
-                    string pgname = directory.Substring(directory.LastIndexOf("\\") + 1);
+                    string pgname = Path.GetFileName(directory);
                     CheckBox processChk = new CheckBox();
                     processChk.Text = pgname;
                     processChk.Width = 999;
@@ -88,7 +88,7 @@ namespace PD2015
                     offset += 24;
                     foreach (var processDirectory in Directory.GetDirectories(directory))
                     {
-                        string processDirName = processDirectory.Substring(processDirectory.LastIndexOf("\\") + 1);
+                        string processDirName = Path.GetFileName(processDirectory);
                         CheckBox chk = new CheckBox();
                         chk.Text = processDirName;
                         chk.Width = 999;

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Visio;
 using PD2015.Enums;
 using PD2015.Helpers;
-using PD2015.Helpers.Interface;
 using PD2015.Models;
 using PD2015.Models.ImportModel;
 using PD2015.Repository;
@@ -97,7 +96,7 @@ namespace PD2015
                 Environment.Exit(1);
             }
             // No process is open at startup, so every map-dependent button starts disabled.
-            // Opening a map re-enables them outside this file's shown code.
+            // Opening a map (OpenMap) re-enables them.
             btnBuild.Enabled = false;
             btnClose.Enabled = false;
             btnSave.Enabled = false;
@@ -121,6 +120,11 @@ namespace PD2015
             if (clickedWindow != null)
             {
                 clickedWindow.MouseUp -= showClickedShapesOnMouseUp_EventHandler;
+            }
+            if (_visioPage != null)
+            {
+                _visioPage.ShapeAdded -= _shapeAddedEventHandler;
+                _visioPage.BeforeShapeTextEdit -= shapeBeforeShapeTextEditEventHandler;
             }
 
             // Clearing the selection with the handler attached would raise AfterSelect with a null
@@ -2417,6 +2421,100 @@ namespace PD2015
             }
         }
 
+        /// <summary>
+        /// Opens the process whose tree text is "Name  - vN" or "Name  - vN. OnLine" in the
+        /// drawing control. While another process is open the selection goes back to it.
+        /// </summary>
+        private void LoadMap(string nodeText)
+        {
+            try
+            {
+                string processT = nodeText.Substring(0, nodeText.IndexOf(@" - ")).Trim();
+                string versionT = nodeText.Substring(nodeText.IndexOf(@" - v") + 4);
+                if (versionT.Contains(@"."))
+                {
+                    versionT = versionT.Substring(0, versionT.IndexOf(@".")).Trim();
+                }
+                if (current_process != "")
+                {
+                    if (current_process == processT && current_version == versionT)
+                    {
+                        return;
+                    }
+                    treeView1.AfterSelect -= new TreeViewEventHandler(treeView1_AfterSelect);
+                    treeView1.SelectedNode = current_node;
+                    treeView1.AfterSelect += new TreeViewEventHandler(treeView1_AfterSelect);
+                    MessageBox.Show("You must first close the current process.");
+                    return;
+                }
+
+                DataSet rstp = PDRepository.LoadRecordSet("SELECT ProcessId, Status, Map from ATProcessDefinition Where ProcessName = @processName AND ProcessVersion = @processVersion",
+                    new Dictionary<string, object>
+                    {
+                        { "@processName", processT },
+                        { "@processVersion", versionT }
+                    });
+                DataRow row = rstp.Tables[0].Rows[0];
+                current_process = processT;
+                current_processId = Convert.ToInt32(row["ProcessId"]);
+                current_version = versionT;
+                current_status = row["Status"].ToString();
+                current_node = treeView1.SelectedNode;
+                if (current_node.Text == "Fields")
+                {
+                    current_node = current_node.Parent;
+                }
+
+                String mapFile = $"{Application.StartupPath}\\VisioFiles\\Visio Temp Maps\\Map{current_processId}.vsdx";
+                using (MemoryStream ms = new MemoryStream((byte[])row["Map"]))
+                {
+                    SaveMemoryStream(ms, mapFile);
+                }
+                OpenMap(mapFile, ProcessFieldsRepository.GetProcessFieldsByProcessId(current_processId));
+                ShowWorkItemCounts();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show($"An unexpected error occurred in LoadMap: {ex.Message}");
+            }
+        }
+
+        /// <summary>
+        /// Opens the blank map of the process that Create_New_Process has just stored.
+        /// </summary>
+        private void StartNewMap()
+        {
+            OpenMap($"{Application.StartupPath}\\VisioFiles\\NewMap.vsdx", new List<ProcessField>());
+        }
+
+        private void OpenMap(string mapFile, List<ProcessField> fields)
+        {
+            axDrawingControl1.Src = mapFile;
+            _visioWindow = axDrawingControl1.Window;
+            _visioPage = axDrawingControl1.Document.Pages[1];
+
+            dataStore.SetCurrentProcessId(current_processId);
+            dataStore.SetCurrentProcessName(current_process);
+            dataStore.SetCurrentProcessFields(fields);
+            dataStore.CurrentPage = _visioPage;
+
+            _shapeAddedEventHandler = new EPage_ShapeAddedEventHandler(shapeAddedToPageEventHandler);
+            _visioPage.ShapeAdded += _shapeAddedEventHandler;
+            _visioPage.BeforeShapeTextEdit += shapeBeforeShapeTextEditEventHandler;
+            clickedWindow = _visioWindow;
+            showClickedShapesOnMouseUp_EventHandler = new EWindow_MouseUpEventHandler(showClickedShapes_MouseUpEvent);
+            clickedWindow.MouseUp += showClickedShapesOnMouseUp_EventHandler;
+
+            panelMap.Visible = false;
+            btnBuild.Enabled = true;
+            btnClose.Enabled = true;
+            btnSave.Enabled = true;
+            btnValidate.Enabled = true;
+            btnGrid.Enabled = true;
+            btnZoomMinus.Enabled = true;
+            btnZoomPlus.Enabled = true;
+        }
+
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
             try
@@ -2882,6 +2980,8 @@ namespace PD2015
                 treeView1.AfterSelect += new TreeViewEventHandler(treeView1_AfterSelect); // Select current process
 
                 current_node = newNode;
+                current_processId = newProcID;
+                dataStore.SetCurrentProcessId(newProcID);
                 current_version = procVer.ToString();
                 current_status = "0";
 
@@ -3295,6 +3395,10 @@ namespace PD2015
         #region Log
         private static void WriteToLog(string str)
         {
+            if (logfile != "")
+            {
+                File.AppendAllText(logfile, str + Environment.NewLine);
+            }
         }
         #endregion
     }

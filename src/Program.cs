@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Configuration;    // Add a reference to System.Configuration in "References" in order to use this.
-using PD2015.Repository2;
 
-using db_Repository;
 
 namespace PD2015
 {

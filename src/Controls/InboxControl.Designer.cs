@@ -1,6 +1,7 @@
 namespace PD2015.Controls
 {
     using PD2015.Models;
+    using PD2015.Models.DatabaseModel;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;

@@ -124,7 +124,7 @@ namespace PD2015.Helpers
                 AssignmentType = !String.IsNullOrEmpty(xml.GetXmlVal("InboxAssignmentType")) &&
                                  Enum.TryParse(xml.GetXmlVal("InboxAssignmentType"), out assignmentType)
                     ? assignmentType
-                    : AssignmentType.User,
+                    : AssignmentType.NoneSelected,
                 AssignmentValue = XmlHelper.GetXmlVal(xml, "InboxAssignmentValue"),
                 Buttons = xml.GetButtonsFromXml(),
                 TrackingInfo = xml.ParseXmlIntoTracking(),
@@ -477,7 +477,7 @@ namespace PD2015.Helpers
                     Display = (bool.TryParse(PD2015.FrmMain.GetXmlVal(text2, "Display"), out flag2) && flag2),
                     Type = (Enum.TryParse<FieldImportType>(PD2015.FrmMain.GetXmlVal(text2, "Type"), out result2)
                         ? result2
-                        : FieldImportType.Text)
+                        : FieldImportType.String)
                 };
                 list.Add(item);
                 num++;
@@ -514,7 +514,7 @@ namespace PD2015.Helpers
         /// "A", the start is 0 + 1 + 2 = 3, the closing tag sits at 5, so the length is 2 and the
         /// result is "xy".
         /// </summary>
-        private static string GetXmlVal(string xmlString, string searchStr)
+        private static string GetXmlVal(this string xmlString, string searchStr)
         {
             if (xmlString == "")
             {
