@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -14,24 +15,31 @@ namespace PD2015.Tests
     /// </summary>
     internal sealed class TestDatabase : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "PD2015.Tests", Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "PD2015.Tests", Guid.NewGuid().ToString("N"));
         private readonly Timer messageCloser = new Timer { Interval = 200 };
+        private readonly HashSet<Form> answered = new HashSet<Form>();
+
+        /// <summary>What is done with the next dialogs the program shows, in order.</summary>
+        public readonly Queue<Action<Form>> DialogActions = new Queue<Action<Form>>();
 
         public TestDatabase()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "src", "Database", "schema.sql")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-
-            Directory.CreateDirectory(folder);
-            ConnectionString = $"Data Source={folder};User ID=pd;Password=pd;Initial Catalog=PD2015;";
-            SqlScript.Apply(ConnectionString, File.ReadAllText(Path.Combine(root, "src", "Database", "schema.sql")));
+            Directory.CreateDirectory(Folder);
+            ConnectionString = $"Data Source={Folder};User ID=pd;Password=pd;Initial Catalog=PD2015;";
+            SqlScript.Apply(ConnectionString, File.ReadAllText(Path.Combine(TestPaths.RepoRoot, "src", "Database", "schema.sql")));
             FrmMain.db_DataConnStr = ConnectionString;
             DataStore.Instance.SetConnectionString(ConnectionString);
 
+            // Only the topmost dialog is answered: the next queued action runs on it once, and a
+            // dialog with no action left, or still open after its action, is closed.
             messageCloser.Tick += (sender, e) =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null)
+                    return;
+                if (answered.Add(dialog) && DialogActions.Count > 0)
+                    DialogActions.Dequeue()(dialog);
+                else
                     dialog.Close();
             };
             messageCloser.Start();
@@ -55,7 +63,7 @@ namespace PD2015.Tests
         public void Dispose()
         {
             messageCloser.Dispose();
-            Directory.Delete(folder, true);
+            Directory.Delete(Folder, true);
         }
     }
 }

@@ -9,7 +9,7 @@ dotnet build tests/PD2015.Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')
 cp "$packages"/xunit.runner.console/2.9.3/tools/net472/* tests/bin/Debug/net48/
 out=$(mktemp)
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
+MONO_IOMAP=all timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" \
   mono tests/bin/Debug/net48/xunit.console.exe tests/bin/Debug/net48/PD2015.Tests.dll -parallel none 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 total=$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -1)

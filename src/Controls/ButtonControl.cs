@@ -1,7 +1,6 @@
 using PD2015.Helpers;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Windows.Forms;
 
 namespace PD2015.Controls
@@ -41,19 +40,19 @@ namespace PD2015.Controls
         /// <param name="buttons">List of button names to display</param>
         public ButtonControl(List<string> buttons)
         {
-            // This keeps the caller's list. LoadButtonsToGrid copies the labels into a DataTable,
-            // so edits in the grid go to the data store, not into this list.
+            // This keeps the caller's list. LoadButtonsToGrid copies the labels into the grid's
+            // rows, so edits in the grid go to the data store, not into this list.
             this.buttons = buttons;
             InitializeComponent();
+
+            // Set row height for better visibility; the loaded rows take it from the template.
+            this.ButtonDataGridView.RowTemplate.Height = 25;
 
             // This must come after InitializeComponent, because the grid does not exist before it.
             this.LoadButtonsToGrid();
 
             // Wire up event for focus loss (clicking button)
             this.ButtonDataGridView.LostFocus += new EventHandler(this.ButtonDataGridView_LostFocus);
-
-            // Set row height for better visibility
-            this.ButtonDataGridView.RowTemplate.Height = 25;
         }
 
         /// <summary>
@@ -62,17 +61,14 @@ namespace PD2015.Controls
         /// </summary>
         private void LoadButtonsToGrid()
         {
-            // The single column is named Name, and GetCurrentButtonsFromGrid reads it by that
-            // name.
-            DataTable dt = new DataTable();
-            dt.Clear();
-            DataColumn addedCol = new DataColumn("Name", typeof(string));
-            dt.Columns.Add(addedCol);
+            // The grid keeps its own rows in one column, Name, instead of being bound to a table:
+            // under Mono a bound grid adds empty rows when its new row is entered, drops the name
+            // typed there and then fails entering a row.
+            this.ButtonDataGridView.Columns.Add("Name", "Name");
             foreach (string button in buttons)
             {
-                dt.Rows.Add(new object[] { button });
+                this.ButtonDataGridView.Rows.Add(button);
             }
-            this.ButtonDataGridView.DataSource = dt;
         }
 
         /// <summary>
@@ -167,19 +163,14 @@ namespace PD2015.Controls
         {
             List<string> buttons = new List<string>();
 
-            // The cast relies on DataSource still being the DataTable set in LoadButtonsToGrid.
-            // Any other source gives an invalid cast.
-            DataTable dataTable = (DataTable)this.ButtonDataGridView.DataSource;
-            if (dataTable != null)
+            foreach (DataGridViewRow row in this.ButtonDataGridView.Rows)
             {
-                foreach (DataRow row in dataTable.Rows)
+                // Empty and null names are skipped, so blank rows and the new row never reach the
+                // data store. The grid's row order is kept.
+                string name = row.Cells[0].Value?.ToString();
+                if (!string.IsNullOrEmpty(name))
                 {
-                    // Empty and null names are skipped, so blank rows never reach the data store.
-                    // The grid's row order is kept.
-                    if (row["Name"] != null && !string.IsNullOrEmpty(row["Name"].ToString()))
-                    {
-                        buttons.Add(row["Name"].ToString());
-                    }
+                    buttons.Add(name);
                 }
             }
 
