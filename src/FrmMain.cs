@@ -320,19 +320,16 @@ namespace PD2015
                     // "Code" is included.
                     if (currentShape.Name.Contains("Code"))
                     {
-                        string codeData = GetXmlVal(currentShape.Data1, "SetCodeData");
-                        string myCodeName = GetXmlVal(codeData, "SetCodeName");
-                        string codePath = GetXmlVal(codeData, "SetCodePath");
-                        string codeArgs = GetXmlVal(codeData, "SetCodeArgs");
+                        CodeModel codeModel = XmlHelper.GetCodeModelFromXml(currentShape.Data1);
 
                         var myConString =
                             $"Insert into ATCode (EventId, ProcessId, CodeName, CodePath, CodeArgs) Values ( 1, '{current_processId}', @codeName, @codePath, @codeArgs)"; // eventId
                         
                         Dictionary<string, object> parameters = new Dictionary<string, object>
                         {
-                            {"@codeName", myCodeName},
-                            {"@codePath", codePath},
-                            {"@codeArgs", codeArgs}
+                            {"@codeName", codeModel.CodeName},
+                            {"@codePath", codeModel.CodePath},
+                            {"@codeArgs", codeModel.CodeArgs}
                         };
                         ExecuteSql(myConString, parameters);
                     }

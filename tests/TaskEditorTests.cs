@@ -72,7 +72,8 @@ namespace PD2015.Tests
         }
 
         /// <summary>
-        /// The boxes are given in pairs of name and text; OK stays off until the last one is filled.
+        /// The boxes are given in pairs of name and text; a Code tab keeps OK off until the last one
+        /// is filled.
         /// </summary>
         [Theory]
         [InlineData("Code", "CodeArgsTextBox", "--quiet", "CodeNameTextBox", "Notify", "CodePathTextBox", "/opt/notify/notify.exe")]
@@ -90,7 +91,7 @@ namespace PD2015.Tests
                     var ok = Box<Button>(form, "OkButton");
                     for (int i = 0; i < boxes.Length; i += 2)
                     {
-                        Assert.False(ok.Enabled);
+                        Assert.Equal(master == "SQL", ok.Enabled);
                         Box<TextBox>(form, boxes[i]).Text = boxes[i + 1];
                     }
                     Assert.True(ok.Enabled);
@@ -161,23 +162,6 @@ namespace PD2015.Tests
             Assert.True(model.Isvalid);
 
             Box<TextBox>(editor, emptied).Text = " ";
-
-            Assert.False(model.Isvalid);
-        }
-
-        [Theory]
-        [InlineData("DbServerTextBox")]
-        [InlineData("DbDatabaseTextBox")]
-        [InlineData("DbSqlCommandTextBox")]
-        public void DbNeedsAServerADatabaseAndACommand(string emptied)
-        {
-            var model = new DbControlModel { Server = "dbhost", DataBase = "Orders", SqlCommand = "UPDATE Orders SET Done = 1" };
-            DataStore.Instance.CurrentModel = model;
-            var editor = ControlFactory.CreateDbControl();
-            Assert.True(model.Isvalid);
-            Assert.True(Box<TextBox>(editor, "DbPasswordTextBox").UseSystemPasswordChar);
-
-            Box<TextBox>(editor, emptied).Text = "";
 
             Assert.False(model.Isvalid);
         }

@@ -18,7 +18,8 @@ namespace PD2015.Controls
             InitializeComponent();
             CodeNameTextBox.Text = _codeModel.CodeName;
             CodePathTextBox.Text = _codeModel.CodePath;
-            CodeArgsTextBox.Text = _codeModel.CodeArgs;
+            // Arguments are optional, but Build stores them and a null value cannot be sent.
+            CodeArgsTextBox.Text = _codeModel.CodeArgs ??= "";
             ValidateModel();
         }
 

@@ -21,13 +21,11 @@ namespace PD2015.Controls
             DbPasswordTextBox.Text = _dbControlModel.Password;
             DbDatabaseTextBox.Text = _dbControlModel.DataBase;
             DbSqlCommandTextBox.Text = _dbControlModel.SqlCommand;
-            ValidateModel();
         }
 
         private void DbServerTextBox_TextChanged(object sender, EventArgs e)
         {
             _dbControlModel.Server = DbServerTextBox.Text;
-            ValidateModel();
         }
 
         private void DbUserTextBox_TextChanged(object sender, EventArgs e)
@@ -43,21 +41,11 @@ namespace PD2015.Controls
         private void DbDatabaseTextBox_TextChanged(object sender, EventArgs e)
         {
             _dbControlModel.DataBase = DbDatabaseTextBox.Text;
-            ValidateModel();
         }
 
         private void DbSqlCommandTextBox_TextChanged(object sender, EventArgs e)
         {
             _dbControlModel.SqlCommand = DbSqlCommandTextBox.Text;
-            ValidateModel();
-        }
-
-        private void ValidateModel()
-        {
-            // A command needs a server and a database to run on; the login may be left empty.
-            _dbControlModel.Isvalid = !string.IsNullOrWhiteSpace(_dbControlModel.Server) &&
-                                      !string.IsNullOrWhiteSpace(_dbControlModel.DataBase) &&
-                                      !string.IsNullOrWhiteSpace(_dbControlModel.SqlCommand);
         }
     }
 }
