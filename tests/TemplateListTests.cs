@@ -15,9 +15,10 @@ using Xunit;
 namespace PD2015.Tests
 {
     /// <summary>
-    /// The Trigger, Export and Convert tabs of the task dialog: each edits an ordered list of the
-    /// process's templates of one type. The list is edited through the tab, stored in the shape as
-    /// OK stores it, and written by Build's writer for that list.
+    /// The Trigger, Export and Convert tabs of the task dialog and the custom-tracking list of its
+    /// Tracking tab: each edits an ordered list of the process's templates of one type. The list is
+    /// edited through the tab, stored in the shape as OK stores it, and written by Build's writer
+    /// for that list.
     /// </summary>
     public class TemplateListTests : IDisposable
     {
@@ -28,13 +29,12 @@ namespace PD2015.Tests
         {
             FrmMain.current_processId = ProcessId;
             DataStore.Instance.SetCurrentProcessId(ProcessId);
-            foreach (var type in new[] { ATTemplateType.Trigger, ATTemplateType.DocumentExport, ATTemplateType.DocumentConversion })
+            foreach (var type in new[] { ATTemplateType.Trigger, ATTemplateType.DocumentExport, ATTemplateType.DocumentConversion, ATTemplateType.Tracking })
             {
                 foreach (var name in new[] { "A", "B", "C" })
                     AddTemplate($"{type} {name}", ProcessId, type);
             }
             AddTemplate("Other process", ProcessId + 1, ATTemplateType.DocumentExport);
-            AddTemplate("Tracking", ProcessId, ATTemplateType.Tracking);
         }
 
         public void Dispose() => database.Dispose();
@@ -55,6 +55,7 @@ namespace PD2015.Tests
             DataStore.Instance.SetTaskShapeObject(new AxDrawingControl().Document.Pages[1].Drop(master, 2, 2));
             return type == ATTemplateType.Trigger ? ControlFactory.CreateTriggerControl()
                 : type == ATTemplateType.DocumentExport ? (Control)ControlFactory.CreateExportControl()
+                : type == ATTemplateType.Tracking ? (Control)ControlFactory.CreateTrackingControl()
                 : ControlFactory.CreateConvertControl();
         }
 
@@ -62,6 +63,7 @@ namespace PD2015.Tests
         [InlineData("Export", ATTemplateType.Trigger, "ATEventTriggerTemplate", "WriteTriggerDefinition")]
         [InlineData("Export", ATTemplateType.DocumentExport, "ATExportEvent", "WriteExportData")]
         [InlineData("Convert", ATTemplateType.DocumentConversion, "ATConvertEvent", "WriteConvertData")]
+        [InlineData("Queue", ATTemplateType.Tracking, "(SELECT x.*, d.EventId FROM ATTrackingDefinitionTemplates x JOIN ATTrackingDefinition d ON d.Id = x.TrackingDefinitionId)", "WriteTrackingDefinition")]
         public void AddedReorderedAndDeletedTemplatesAreStoredAndBuilt(string master, ATTemplateType type, string table, string writer)
         {
             var editor = OpenTab(master, type);
@@ -100,8 +102,9 @@ namespace PD2015.Tests
             {
                 connection.Open();
                 typeof(FrmMain).GetField("SQLGlobalCommand", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(build, connection.CreateCommand());
-                var arguments = type == ATTemplateType.Trigger
-                    ? new object[] { eventId, XmlHelper.TryGetEventModelFromSerializedString(shape.Data1).TriggerInfo }
+                var model = XmlHelper.TryGetEventModelFromSerializedString(shape.Data1);
+                var arguments = type == ATTemplateType.Trigger ? new object[] { eventId, model.TriggerInfo }
+                    : type == ATTemplateType.Tracking ? new object[] { eventId, ProcessId, shape.Name, model.TrackingInfo }
                     : new object[] { shape.Name, shape };
                 Assert.True((bool)typeof(FrmMain).GetMethod(writer, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(build, arguments));
             }

@@ -29,14 +29,6 @@ namespace PD2015.Controls
         private void InitializeComponent()
         {
             this.trackingLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.InputLabelTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.OrderLabel = new System.Windows.Forms.Label();
-            this.TemplateNameLabel = new System.Windows.Forms.Label();
-            this.DescriptionLabel = new System.Windows.Forms.Label();
-            this.InputsTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.CustomTrackingDescriptionTextBox = new System.Windows.Forms.TextBox();
-            this.TemplateComboBox = new System.Windows.Forms.ComboBox();
-            this.OrderNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.label19 = new System.Windows.Forms.Label();
             this.InternalTrackingDescriptionTextBox = new System.Windows.Forms.TextBox();
             this.InternalTrackingEnabledCheckBox = new System.Windows.Forms.CheckBox();
@@ -52,21 +44,11 @@ namespace PD2015.Controls
             this.ActionFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.ValidateActionLinkLabel = new System.Windows.Forms.LinkLabel();
             this.ActionLabel = new System.Windows.Forms.Label();
-            this.ButtonTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.ClearButton = new System.Windows.Forms.Button();
-            this.DeleteButton = new System.Windows.Forms.Button();
-            this.AddOrUpdateButton = new System.Windows.Forms.Button();
-            this.TemplateDataGridView = new System.Windows.Forms.DataGridView();
-            this.ExternalTrackingEnabled = new System.Windows.Forms.CheckBox();
+            this.customTrackingList = new CustomTrackingListControl();
             this.trackingLayoutPanel.SuspendLayout();
-            this.InputLabelTableLayoutPanel.SuspendLayout();
-            this.InputsTableLayoutPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.OrderNumericUpDown)).BeginInit();
             this.MessageFowLayoutPanel.SuspendLayout();
             this.UserFlowLayoutPanel.SuspendLayout();
             this.ActionFlowLayoutPanel.SuspendLayout();
-            this.ButtonTableLayoutPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.TemplateDataGridView)).BeginInit();
             this.SuspendLayout();
             // 
             // trackingLayoutPanel
@@ -74,8 +56,6 @@ namespace PD2015.Controls
             this.trackingLayoutPanel.ColumnCount = 2;
             this.trackingLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
             this.trackingLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.trackingLayoutPanel.Controls.Add(this.InputLabelTableLayoutPanel, 0, 6);
-            this.trackingLayoutPanel.Controls.Add(this.InputsTableLayoutPanel, 0, 7);
             this.trackingLayoutPanel.Controls.Add(this.label19, 0, 1);
             this.trackingLayoutPanel.Controls.Add(this.InternalTrackingDescriptionTextBox, 1, 1);
             this.trackingLayoutPanel.Controls.Add(this.InternalTrackingEnabledCheckBox, 1, 0);
@@ -85,9 +65,7 @@ namespace PD2015.Controls
             this.trackingLayoutPanel.Controls.Add(this.MessageFowLayoutPanel, 0, 4);
             this.trackingLayoutPanel.Controls.Add(this.UserFlowLayoutPanel, 0, 2);
             this.trackingLayoutPanel.Controls.Add(this.ActionFlowLayoutPanel, 0, 3);
-            this.trackingLayoutPanel.Controls.Add(this.ButtonTableLayoutPanel, 0, 8);
-            this.trackingLayoutPanel.Controls.Add(this.TemplateDataGridView, 0, 9);
-            this.trackingLayoutPanel.Controls.Add(this.ExternalTrackingEnabled, 0, 5);
+            this.trackingLayoutPanel.Controls.Add(this.customTrackingList, 0, 5);
             this.trackingLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.trackingLayoutPanel.Location = new System.Drawing.Point(0, 0);
             this.trackingLayoutPanel.Margin = new System.Windows.Forms.Padding(3, 8, 3, 8);
@@ -106,107 +84,6 @@ namespace PD2015.Controls
             this.trackingLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 31F));
             this.trackingLayoutPanel.Size = new System.Drawing.Size(1088, 1406);
             this.trackingLayoutPanel.TabIndex = 0;
-            // 
-            // InputLabelTableLayoutPanel
-            // 
-            this.InputLabelTableLayoutPanel.ColumnCount = 3;
-            this.trackingLayoutPanel.SetColumnSpan(this.InputLabelTableLayoutPanel, 2);
-            this.InputLabelTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
-            this.InputLabelTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 375F));
-            this.InputLabelTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.InputLabelTableLayoutPanel.Controls.Add(this.OrderLabel, 0, 0);
-            this.InputLabelTableLayoutPanel.Controls.Add(this.TemplateNameLabel, 1, 0);
-            this.InputLabelTableLayoutPanel.Controls.Add(this.DescriptionLabel, 2, 0);
-            this.InputLabelTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.InputLabelTableLayoutPanel.Location = new System.Drawing.Point(4, 733);
-            this.InputLabelTableLayoutPanel.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.InputLabelTableLayoutPanel.Name = "InputLabelTableLayoutPanel";
-            this.InputLabelTableLayoutPanel.RowCount = 1;
-            this.InputLabelTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.InputLabelTableLayoutPanel.Size = new System.Drawing.Size(1080, 30);
-            this.InputLabelTableLayoutPanel.TabIndex = 32;
-            // 
-            // OrderLabel
-            // 
-            this.OrderLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.OrderLabel.AutoSize = true;
-            this.OrderLabel.Location = new System.Drawing.Point(4, 10);
-            this.OrderLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.OrderLabel.Name = "OrderLabel";
-            this.OrderLabel.Size = new System.Drawing.Size(49, 20);
-            this.OrderLabel.TabIndex = 1;
-            this.OrderLabel.Text = "Order";
-            // 
-            // TemplateNameLabel
-            // 
-            this.TemplateNameLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.TemplateNameLabel.AutoSize = true;
-            this.TemplateNameLabel.Location = new System.Drawing.Point(94, 10);
-            this.TemplateNameLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.TemplateNameLabel.Name = "TemplateNameLabel";
-            this.TemplateNameLabel.Size = new System.Drawing.Size(121, 20);
-            this.TemplateNameLabel.TabIndex = 2;
-            this.TemplateNameLabel.Text = "Template Name";
-            // 
-            // DescriptionLabel
-            // 
-            this.DescriptionLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.DescriptionLabel.AutoSize = true;
-            this.DescriptionLabel.Location = new System.Drawing.Point(469, 10);
-            this.DescriptionLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.DescriptionLabel.Name = "DescriptionLabel";
-            this.DescriptionLabel.Size = new System.Drawing.Size(89, 20);
-            this.DescriptionLabel.TabIndex = 3;
-            this.DescriptionLabel.Text = "Description";
-            // 
-            // InputsTableLayoutPanel
-            // 
-            this.InputsTableLayoutPanel.ColumnCount = 3;
-            this.trackingLayoutPanel.SetColumnSpan(this.InputsTableLayoutPanel, 2);
-            this.InputsTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
-            this.InputsTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 375F));
-            this.InputsTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.InputsTableLayoutPanel.Controls.Add(this.CustomTrackingDescriptionTextBox, 2, 0);
-            this.InputsTableLayoutPanel.Controls.Add(this.TemplateComboBox, 1, 0);
-            this.InputsTableLayoutPanel.Controls.Add(this.OrderNumericUpDown, 0, 0);
-            this.InputsTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.InputsTableLayoutPanel.Location = new System.Drawing.Point(4, 773);
-            this.InputsTableLayoutPanel.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.InputsTableLayoutPanel.Name = "InputsTableLayoutPanel";
-            this.InputsTableLayoutPanel.RowCount = 2;
-            this.InputsTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.InputsTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 31F));
-            this.InputsTableLayoutPanel.Size = new System.Drawing.Size(1080, 39);
-            this.InputsTableLayoutPanel.TabIndex = 30;
-            // 
-            // CustomTrackingDescriptionTextBox
-            // 
-            this.CustomTrackingDescriptionTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CustomTrackingDescriptionTextBox.Location = new System.Drawing.Point(469, 5);
-            this.CustomTrackingDescriptionTextBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.CustomTrackingDescriptionTextBox.Name = "CustomTrackingDescriptionTextBox";
-            this.CustomTrackingDescriptionTextBox.Size = new System.Drawing.Size(607, 26);
-            this.CustomTrackingDescriptionTextBox.TabIndex = 5;
-            // 
-            // TemplateComboBox
-            // 
-            this.TemplateComboBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TemplateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.TemplateComboBox.FormattingEnabled = true;
-            this.TemplateComboBox.Location = new System.Drawing.Point(94, 5);
-            this.TemplateComboBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.TemplateComboBox.Name = "TemplateComboBox";
-            this.TemplateComboBox.Size = new System.Drawing.Size(367, 28);
-            this.TemplateComboBox.TabIndex = 6;
-            // 
-            // OrderNumericUpDown
-            // 
-            this.OrderNumericUpDown.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.OrderNumericUpDown.Location = new System.Drawing.Point(4, 5);
-            this.OrderNumericUpDown.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.OrderNumericUpDown.Name = "OrderNumericUpDown";
-            this.OrderNumericUpDown.Size = new System.Drawing.Size(82, 26);
-            this.OrderNumericUpDown.TabIndex = 31;
             // 
             // label19
             // 
@@ -376,88 +253,16 @@ namespace PD2015.Controls
             this.ActionLabel.TabIndex = 0;
             this.ActionLabel.Text = "Action";
             // 
-            // ButtonTableLayoutPanel
+            // customTrackingList
             // 
-            this.ButtonTableLayoutPanel.ColumnCount = 5;
-            this.trackingLayoutPanel.SetColumnSpan(this.ButtonTableLayoutPanel, 2);
-            this.ButtonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50.00001F));
-            this.ButtonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 180F));
-            this.ButtonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 180F));
-            this.ButtonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 180F));
-            this.ButtonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 49.99999F));
-            this.ButtonTableLayoutPanel.Controls.Add(this.ClearButton, 1, 0);
-            this.ButtonTableLayoutPanel.Controls.Add(this.DeleteButton, 3, 0);
-            this.ButtonTableLayoutPanel.Controls.Add(this.AddOrUpdateButton, 2, 0);
-            this.ButtonTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ButtonTableLayoutPanel.Location = new System.Drawing.Point(4, 822);
-            this.ButtonTableLayoutPanel.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.ButtonTableLayoutPanel.Name = "ButtonTableLayoutPanel";
-            this.ButtonTableLayoutPanel.RowCount = 1;
-            this.ButtonTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.ButtonTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 51F));
-            this.ButtonTableLayoutPanel.Size = new System.Drawing.Size(1080, 50);
-            this.ButtonTableLayoutPanel.TabIndex = 29;
-            // 
-            // ClearButton
-            // 
-            this.ClearButton.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ClearButton.Location = new System.Drawing.Point(274, 5);
-            this.ClearButton.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.ClearButton.Name = "ClearButton";
-            this.ClearButton.Size = new System.Drawing.Size(172, 40);
-            this.ClearButton.TabIndex = 1;
-            this.ClearButton.Text = "Clear";
-            this.ClearButton.UseVisualStyleBackColor = true;
-            // 
-            // DeleteButton
-            // 
-            this.DeleteButton.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DeleteButton.Location = new System.Drawing.Point(634, 5);
-            this.DeleteButton.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.DeleteButton.Name = "DeleteButton";
-            this.DeleteButton.Size = new System.Drawing.Size(172, 40);
-            this.DeleteButton.TabIndex = 3;
-            this.DeleteButton.Text = "Delete";
-            this.DeleteButton.UseVisualStyleBackColor = true;
-            // 
-            // AddOrUpdateButton
-            // 
-            this.AddOrUpdateButton.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.AddOrUpdateButton.Location = new System.Drawing.Point(454, 5);
-            this.AddOrUpdateButton.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.AddOrUpdateButton.Name = "AddOrUpdateButton";
-            this.AddOrUpdateButton.Size = new System.Drawing.Size(172, 40);
-            this.AddOrUpdateButton.TabIndex = 0;
-            this.AddOrUpdateButton.Text = "Add";
-            this.AddOrUpdateButton.UseVisualStyleBackColor = true;
-            // 
-            // TemplateDataGridView
-            // 
-            this.TemplateDataGridView.AllowUserToAddRows = false;
-            this.TemplateDataGridView.AllowUserToDeleteRows = false;
-            this.TemplateDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.trackingLayoutPanel.SetColumnSpan(this.TemplateDataGridView, 2);
-            this.TemplateDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TemplateDataGridView.Location = new System.Drawing.Point(3, 880);
-            this.TemplateDataGridView.Name = "TemplateDataGridView";
-            this.TemplateDataGridView.ReadOnly = true;
-            this.TemplateDataGridView.RowHeadersWidth = 62;
-            this.TemplateDataGridView.RowTemplate.Height = 28;
-            this.TemplateDataGridView.Size = new System.Drawing.Size(1082, 523);
-            this.TemplateDataGridView.TabIndex = 33;
-            // 
-            // ExternalTrackingEnabled
-            // 
-            this.ExternalTrackingEnabled.AutoSize = true;
-            this.trackingLayoutPanel.SetColumnSpan(this.ExternalTrackingEnabled, 2);
-            this.ExternalTrackingEnabled.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ExternalTrackingEnabled.Location = new System.Drawing.Point(4, 693);
-            this.ExternalTrackingEnabled.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.ExternalTrackingEnabled.Name = "ExternalTrackingEnabled";
-            this.ExternalTrackingEnabled.Size = new System.Drawing.Size(1080, 30);
-            this.ExternalTrackingEnabled.TabIndex = 34;
-            this.ExternalTrackingEnabled.Text = "Enable Custom Tracking";
-            this.ExternalTrackingEnabled.UseVisualStyleBackColor = true;
+            this.trackingLayoutPanel.SetColumnSpan(this.customTrackingList, 2);
+            this.trackingLayoutPanel.SetRowSpan(this.customTrackingList, 5);
+            this.customTrackingList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.customTrackingList.Location = new System.Drawing.Point(0, 688);
+            this.customTrackingList.Margin = new System.Windows.Forms.Padding(0);
+            this.customTrackingList.Name = "customTrackingList";
+            this.customTrackingList.Size = new System.Drawing.Size(1088, 718);
+            this.customTrackingList.TabIndex = 29;
             // 
             // TrackingControl
             // 
@@ -468,19 +273,12 @@ namespace PD2015.Controls
             this.Size = new System.Drawing.Size(1088, 1406);
             this.trackingLayoutPanel.ResumeLayout(false);
             this.trackingLayoutPanel.PerformLayout();
-            this.InputLabelTableLayoutPanel.ResumeLayout(false);
-            this.InputLabelTableLayoutPanel.PerformLayout();
-            this.InputsTableLayoutPanel.ResumeLayout(false);
-            this.InputsTableLayoutPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.OrderNumericUpDown)).EndInit();
             this.MessageFowLayoutPanel.ResumeLayout(false);
             this.MessageFowLayoutPanel.PerformLayout();
             this.UserFlowLayoutPanel.ResumeLayout(false);
             this.UserFlowLayoutPanel.PerformLayout();
             this.ActionFlowLayoutPanel.ResumeLayout(false);
             this.ActionFlowLayoutPanel.PerformLayout();
-            this.ButtonTableLayoutPanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.TemplateDataGridView)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -502,19 +300,6 @@ namespace PD2015.Controls
         private System.Windows.Forms.FlowLayoutPanel ActionFlowLayoutPanel;
         private System.Windows.Forms.LinkLabel ValidateActionLinkLabel;
         private System.Windows.Forms.Label ActionLabel;
-        private System.Windows.Forms.TableLayoutPanel ButtonTableLayoutPanel;
-        private System.Windows.Forms.Button ClearButton;
-        private System.Windows.Forms.Button DeleteButton;
-        private System.Windows.Forms.Button AddOrUpdateButton;
-        private System.Windows.Forms.TableLayoutPanel InputsTableLayoutPanel;
-        private System.Windows.Forms.NumericUpDown OrderNumericUpDown;
-        private System.Windows.Forms.ComboBox TemplateComboBox;
-        private System.Windows.Forms.TextBox CustomTrackingDescriptionTextBox;
-        private System.Windows.Forms.TableLayoutPanel InputLabelTableLayoutPanel;
-        private System.Windows.Forms.Label OrderLabel;
-        private System.Windows.Forms.Label TemplateNameLabel;
-        private System.Windows.Forms.Label DescriptionLabel;
-        private System.Windows.Forms.DataGridView TemplateDataGridView;
-        private System.Windows.Forms.CheckBox ExternalTrackingEnabled;
+        private CustomTrackingListControl customTrackingList;
     }
 }

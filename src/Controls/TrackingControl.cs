@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -9,8 +8,6 @@ using PD2015.Constants;
 using PD2015.Enums;
 using PD2015.Helpers;
 using PD2015.Models;
-using PD2015.Models.DatabaseModel;
-using PD2015.Repository;
 
 namespace PD2015.Controls
 {
@@ -25,14 +22,6 @@ namespace PD2015.Controls
         private readonly Color _placeholderColor = Color.DarkGray;
         private readonly Color _normalTextColor = SystemColors.WindowText;
 
-        /// <summary>
-        /// Holds the currently selected or default <see cref="CustomTrackingEvent"/> for the control's inputs.
-        /// </summary>
-        private readonly CustomTrackingEvent _selectedTemplateItem = new CustomTrackingEvent();
-
-        private readonly List<ATTemplate> _trackingTemplatesData;
-        private bool _isTemplateSelected;
-
         #endregion
 
         #region Constructor
@@ -44,9 +33,6 @@ namespace PD2015.Controls
         public TrackingControl()
         {
             var trackingInfo = _dataStore.CurrentModel.TrackingInfo;
-            var headerRepository = new ATTemplateRepository();
-            _trackingTemplatesData =
-                headerRepository.GetATTemplates(_dataStore.CurrentProcessId, ATTemplateType.Tracking);
 
             InitializeComponent();
             InternalTrackingEnabledCheckBox.Checked = trackingInfo.Enabled;
@@ -83,33 +69,13 @@ namespace PD2015.Controls
             }
 
             MessageRichTextBox.Text = trackingInfo.Message;
-            ExternalTrackingEnabled.Checked = trackingInfo.CustomTrackingEnabled;
 
             // Highlight bracketed segments for better user visibility
             HighlightBracedText(UserRichTextBox);
             HighlightBracedText(ActionRichTextBox);
             HighlightBracedText(MessageRichTextBox);
 
-            // Initialize the ComboBox data source
-            UpdateTemplateComboBoxDataSource(false);
-            // The combo box is cleared after the data source call picks index 0. That call has
-            // already written that template into _selectedTemplateItem.
-            TemplateComboBox.SelectedIndex = -1;
-
-            // Setup order positioning for new templates
-            var nextOrder = trackingInfo.CustomTrackingEvents.Count + 1;
-            OrderNumericUpDown.Minimum = 1;
-            OrderNumericUpDown.Maximum = nextOrder;
-            OrderNumericUpDown.Value = nextOrder;
-            _selectedTemplateItem.Order = nextOrder;
-
-            DeleteButton.Enabled = false;
-            AddOrUpdateButton.Enabled = false;
-            ClearButton.Enabled = false;
-
-            PopulateDataGridView();
             SetInternalControlsState();
-            SetExternalControlsState();
             SetupEvents();
         }
 
@@ -141,22 +107,7 @@ namespace PD2015.Controls
             ValidateActionLinkLabel.LinkClicked += ValidateActionLinkLabel_LinkClicked;
             ValidateMessageLinkLabel.LinkClicked += ValidateMessageLinkLabel_LinkClicked;
 
-            // External template selection
-            TemplateDataGridView.SelectionChanged += TemplateDataGridView_SelectionChanged;
-            TemplateComboBox.SelectedIndexChanged += TemplateComboBox_SelectedIndexChanged;
-            OrderNumericUpDown.ValueChanged += OrderNumericUpDown_ValueChanged;
             InternalTrackingDescriptionTextBox.TextChanged += InternalTrackingDescriptionTextBoxTextChanged;
-
-            // External tracking checkbox
-            ExternalTrackingEnabled.CheckedChanged += ExternalTrackingEnabled_CheckedChanged;
-
-            // Buttons
-            AddOrUpdateButton.Click += AddOrUpdateButton_Click;
-            ClearButton.Click += ClearButton_Click;
-            DeleteButton.Click += DeleteButton_Click;
-
-            // Template description
-            CustomTrackingDescriptionTextBox.TextChanged += CustomTrackingDescriptionTextBox_TextChanged;
         }
 
         #endregion
@@ -265,25 +216,6 @@ namespace PD2015.Controls
         #region Enable Tracking (External)
 
         /// <summary>
-        /// Groups up external tracking elements: custom description, combo box, numeric up/down, etc.
-        /// Also updates the Add/Update and Clear button states.
-        /// </summary>
-        private void SetExternalControlsState()
-        {
-            bool isEnabled = ExternalTrackingEnabled.Checked;
-
-            CustomTrackingDescriptionTextBox.Enabled = isEnabled;
-            TemplateComboBox.Enabled = isEnabled;
-            OrderNumericUpDown.Enabled = isEnabled;
-
-            UpdateAddOrUpdateButtonState();
-            UpdateClearButtonState();
-            // Delete stays disabled while custom tracking is off, even when a row is selected.
-            DeleteButton.Enabled = isEnabled && _isTemplateSelected;
-            TemplateDataGridView.Enabled = isEnabled;
-        }
-
-        /// <summary>
         /// When the user or action box gets focus, if they see the default placeholder text,
         /// we clear it and set normal text color.
         /// </summary>
@@ -385,350 +317,34 @@ namespace PD2015.Controls
             HighlightBracedText(MessageRichTextBox);
         }
 
-        /// <summary>
-        /// Enables or disables everything under 'External Tracking' when the user toggles it.
-        /// </summary>
-        private void ExternalTrackingEnabled_CheckedChanged(object sender, EventArgs e)
-        {
-            _dataStore.CurrentModel.TrackingInfo.CustomTrackingEnabled = ExternalTrackingEnabled.Checked;
-            SetExternalControlsState();
-        }
+        #endregion
+
+        #region Custom Tracking
 
         /// <summary>
-        /// After the row's selection state changes, update flags and button text.
+        /// The custom-tracking list: templates of type Tracking, kept in
+        /// <see cref="Tracking.CustomTrackingEvents"/> and switched on by
+        /// <see cref="Tracking.CustomTrackingEnabled"/>.
         /// </summary>
-        private void AfterRowSelectionStateChanged(bool isSelected)
+        private class CustomTrackingListControl : TemplateListControl
         {
-            _isTemplateSelected = isSelected;
+            private static Tracking TrackingInfo => DataStore.Instance.CurrentModel.TrackingInfo;
 
-            // "Update" if row is selected, else "Add"
-            AddOrUpdateButton.Text = _isTemplateSelected ? "Update" : "Add";
-            DeleteButton.Enabled = _isTemplateSelected;
-        }
-
-        /// <summary>
-        /// Clears the DataGridView, rebuilds columns, and loads custom events from the data store.
-        /// Column headers are static, so add them only once.
-        /// </summary>
-        private void PopulateDataGridView()
-        {
-            // Unsubscribe event handler temporarily
-            TemplateDataGridView.SelectionChanged -= TemplateDataGridView_SelectionChanged;
-            TemplateDataGridView.Rows.Clear();
-
-            // Configure columns only once
-            if (TemplateDataGridView.Columns.Count == 0)
+            public CustomTrackingListControl()
+                : base(ATTemplateType.Tracking, TrackingInfo.CustomTrackingEvents, "Enable Custom Tracking",
+                    TrackingInfo.CustomTrackingEnabled)
             {
-                TemplateDataGridView.Columns.Add(
-                    new DataGridViewTextBoxColumn
-                    {
-                        Name = "Order", HeaderText = "Order", DataPropertyName = "Order", Width = 50, ReadOnly = true
-                    });
-
-                TemplateDataGridView.Columns.Add(
-                    new DataGridViewTextBoxColumn
-                    {
-                        Name = "TemplateName",
-                        HeaderText = "Template Name",
-                        DataPropertyName = "TemplateName",
-                        Width = 150,
-                        ReadOnly = true
-                    });
-
-                TemplateDataGridView.Columns.Add(
-                    new DataGridViewTextBoxColumn
-                    {
-                        Name = "Description",
-                        HeaderText = "Description",
-                        DataPropertyName = "Description",
-                        Width = 200,
-                        ReadOnly = true
-                    });
             }
 
-            // Sorted by Order then Id; ensures consistent ordering
-            _dataStore.CurrentModel
-                .TrackingInfo.CustomTrackingEvents = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents
-                .OrderBy(t => t.Order).ThenBy(t => t.Id).ToList();
-
-            var displayIndex = 1;
-            foreach (var template in _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents)
+            protected override void StoreItems(List<CustomTrackingEvent> items)
             {
-                // Order is rewritten to the row position, 1..n. Every later lookup that matches a
-                // row by its displayed Order relies on this, so the stored Order must not be
-                // changed without refreshing the grid.
-                template.Order = displayIndex;
-                TemplateDataGridView.Rows.Add(template.Order, template.TemplateName, template.Description);
-                displayIndex++;
+                TrackingInfo.CustomTrackingEvents = items;
             }
 
-            TemplateDataGridView.SelectionChanged += TemplateDataGridView_SelectionChanged;
-        }
-
-        /// <summary>
-        /// Using `Add` or `Update` button. If a row is selected, we update that record by Id;
-        /// otherwise, we create a new custom tracking event.
-        /// </summary>
-        private void AddOrUpdateButton_Click(object sender, EventArgs e)
-        {
-            var selectedDescription = _selectedTemplateItem.Description;
-            var selectedTemplateId = _selectedTemplateItem.TemplateId;
-            var selectedTemplateName = _selectedTemplateItem.TemplateName;
-            var newOrder = _selectedTemplateItem.Order;
-
-            // Shift down all templates with Order >= newOrder
-            foreach (var @field in _dataStore.CurrentModel
-                         .TrackingInfo.CustomTrackingEvents.Where(field => field.Order >= newOrder))
+            protected override void StoreEnabled(bool enabled)
             {
-                @field.Order += 1;
+                TrackingInfo.CustomTrackingEnabled = enabled;
             }
-
-            // On update the edited record was also shifted by the loop above, but its Order is set
-            // to newOrder again below. Renumbering then closes the gap it left at its old
-            // position.
-            if (_isTemplateSelected)
-            {
-                // Update existing record
-                var serviceToEdit = _dataStore.CurrentModel
-                    .TrackingInfo.CustomTrackingEvents.FirstOrDefault(template => template.Id == _selectedTemplateItem.Id);
-
-                if (serviceToEdit != null)
-                {
-                    serviceToEdit.Description = selectedDescription;
-                    serviceToEdit.TemplateId = selectedTemplateId;
-                    serviceToEdit.TemplateName = selectedTemplateName;
-                    serviceToEdit.Order = newOrder;
-                }
-            }
-            else
-            {
-                // Create new record
-                var nextId = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Count > 0
-                    ? _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Max(t => t.Id) + 1
-                    : 1;
-
-                var newEvent = new CustomTrackingEvent
-                {
-                    Id = nextId,
-                    Description = selectedDescription,
-                    TemplateId = selectedTemplateId,
-                    TemplateName = selectedTemplateName,
-                    Order = newOrder
-                };
-
-                _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Add(newEvent);
-            }
-
-            // Refresh the DataGridView
-            PopulateDataGridView();
-            ResetInputsAndCurrentModel();
-            UpdateTemplateComboBoxDataSource(false);
-        }
-
-        /// <summary>
-        /// Clears the user inputs (but doesn't delete anything).
-        /// </summary>
-        private void ClearButton_Click(object sender, EventArgs e)
-        {
-            ResetInputsAndCurrentModel();
-            UpdateTemplateComboBoxDataSource(false);
-            AfterRowSelectionStateChanged(false);
-        }
-
-        /// <summary>
-        /// Deletes the currently selected record from our list/grid if it matches ID, then clears inputs.
-        /// </summary>
-        private void DeleteButton_Click(object sender, EventArgs e)
-        {
-            // Find the event to remove by Id
-            var eventToRemove = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.FirstOrDefault(t => t.Id == _selectedTemplateItem.Id);
-
-            if (eventToRemove != null)
-            {
-                _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Remove(eventToRemove);
-            }
-
-            // Update UI
-            PopulateDataGridView();
-            ResetInputsAndCurrentModel();
-            AfterRowSelectionStateChanged(false);
-            UpdateTemplateComboBoxDataSource(false);
-        }
-
-        /// <summary>
-        /// Updates the Add/Update button based on whether we have valid template + description + order.
-        /// </summary>
-        private void UpdateAddOrUpdateButtonState()
-        {
-            var isExternalTrackingEnabled = ExternalTrackingEnabled.Checked;
-            var isDescriptionValid = !string.IsNullOrWhiteSpace(_selectedTemplateItem.Description);
-            // A TemplateId of 0 means that no template is chosen. Reset and an empty combo
-            // selection both produce it.
-            var isTemplateValid = _selectedTemplateItem.TemplateId > 0;
-            var isOrderValid = _selectedTemplateItem.Order > 0;
-
-            AddOrUpdateButton.Enabled = isExternalTrackingEnabled && isDescriptionValid && isTemplateValid && isOrderValid;
-        }
-
-        /// <summary>
-        /// Clears the input controls and resets the <see cref="_selectedTemplateItem"/>.
-        /// </summary>
-        private void ResetInputsAndCurrentModel()
-        {
-            // The next free slot is count + 1. The order box is clamped to it, so a fresh entry
-            // defaults to being appended. Maximum is set before Value, because a Value above
-            // Maximum throws.
-            _selectedTemplateItem.Order = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Count + 1;
-            _selectedTemplateItem.Description = string.Empty;
-            _selectedTemplateItem.TemplateId = 0;
-            _selectedTemplateItem.TemplateName = string.Empty;
-
-            CustomTrackingDescriptionTextBox.Clear();
-            TemplateComboBox.SelectedIndex = -1;
-
-            // Reset Numeric bounds
-            OrderNumericUpDown.Maximum = _selectedTemplateItem.Order;
-            OrderNumericUpDown.Value = _selectedTemplateItem.Order;
-        }
-
-        /// <summary>
-        /// Rebuilds the data source for the template combo box, excluding templates already used.
-        /// Optionally adds back the template currently chosen if <paramref name="isSelected"/> is true.
-        /// </summary>
-        private void UpdateTemplateComboBoxDataSource(bool isSelected)
-        {
-            var usedTemplateIds = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Select(t => t.TemplateId).ToArray();
-            var updatedTemplates = _trackingTemplatesData.Where(t => !usedTemplateIds.Contains(t.Id)).ToList();
-
-            if (isSelected)
-            {
-                // When the selected TemplateId is not among the loaded templates, a null item is
-                // added to the list.
-                updatedTemplates.Add(_trackingTemplatesData.FirstOrDefault(template => template.Id == _selectedTemplateItem.TemplateId));
-            }
-
-            // The handler is detached while the data source is swapped, because binding raises
-            // SelectedIndexChanged in the middle of the change. It is then called once by hand
-            // after index 0 is set, so that _selectedTemplateItem picks up that first template.
-            TemplateComboBox.SelectedIndexChanged -= TemplateComboBox_SelectedIndexChanged;
-            TemplateComboBox.DataSource = updatedTemplates;
-            TemplateComboBox.DisplayMember = "Name";
-            TemplateComboBox.ValueMember = "Id";
-
-            if (updatedTemplates.Count > 0)
-            {
-                TemplateComboBox.SelectedIndex = 0;
-                TemplateComboBox_SelectedIndexChanged(TemplateComboBox, EventArgs.Empty);
-            }
-            else
-            {
-                // If no template is left unused, the selection is cleared. TemplateId then stays
-                // at whatever it was before, and a reset sets it to 0, which keeps Add disabled.
-                TemplateComboBox.SelectedIndex = -1;
-            }
-
-            TemplateComboBox.SelectedIndexChanged += TemplateComboBox_SelectedIndexChanged;
-        }
-
-        /// <summary>
-        /// Updates the clear button state whenever relevant fields change.
-        /// Can only clear if external tracking is on, there's some text, a valid template selection, and an order > 0.
-        /// </summary>
-        private void UpdateClearButtonState()
-        {
-            var isExternalTrackingEnabled = ExternalTrackingEnabled.Checked;
-            var isDescriptionValid = !string.IsNullOrWhiteSpace(CustomTrackingDescriptionTextBox.Text);
-            var isTemplateValid = TemplateComboBox.SelectedIndex >= 0;
-            // Order is at least 1 because of Minimum, so only the template and description checks
-            // can fail here.
-            var isOrderValid = OrderNumericUpDown.Value > 0;
-
-            ClearButton.Enabled = isExternalTrackingEnabled && isDescriptionValid && isTemplateValid && isOrderValid;
-        }
-
-        private void CustomTrackingDescriptionTextBox_TextChanged(object sender, EventArgs e)
-        {
-            _selectedTemplateItem.Description = CustomTrackingDescriptionTextBox.Text;
-            UpdateAddOrUpdateButtonState();
-            UpdateClearButtonState();
-        }
-
-        private void TemplateComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // SelectedValue is the template Id, through ValueMember. When the selection is empty
-            // it is null, and Convert gives 0. That counts as "no template" in
-            // UpdateAddOrUpdateButtonState.
-            var selectedTemplateId = Convert.ToInt16(TemplateComboBox.SelectedValue);
-            _selectedTemplateItem.TemplateId = selectedTemplateId;
-
-            var selectedTemplate = _trackingTemplatesData.FirstOrDefault(t => t.Id == selectedTemplateId)?.Name;
-            _selectedTemplateItem.TemplateName = selectedTemplate ?? string.Empty;
-
-            UpdateAddOrUpdateButtonState();
-            UpdateClearButtonState();
-        }
-
-        private void OrderNumericUpDown_ValueChanged(object sender, EventArgs e)
-        {
-            _selectedTemplateItem.Order = (int)OrderNumericUpDown.Value;
-            UpdateAddOrUpdateButtonState();
-            UpdateClearButtonState();
-        }
-
-        /// <summary>
-        /// Row selection triggers loading of the record into input fields or resetting
-        /// to default if no row is selected. Also enables/disables the Delete button.
-        /// </summary>
-        private void TemplateDataGridView_SelectionChanged(object sender, EventArgs e)
-        {
-            var isRowSelected = TemplateDataGridView.SelectedRows.Count == 1
-                                 && TemplateDataGridView.SelectedRows[0].Index >= 0
-                                 && !TemplateDataGridView.SelectedRows[0].IsNewRow;
-
-            if (isRowSelected)
-            {
-                // When editing an existing row, Order can only go up to the current count, because
-                // no new slot is added. When nothing is selected, the maximum is count + 1, so a
-                // new item can be appended at the end.
-                OrderNumericUpDown.Maximum = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Count;
-
-                var row = TemplateDataGridView.SelectedRows[0];
-                var selectedTemplateName = row.Cells["TemplateName"].Value.ToString();
-                var selectedOrder = row.Cells["Order"].Value.ToString();
-                var selectedIntOrder = int.Parse(selectedOrder);
-
-                // The stored event is matched by template name together with its displayed Order.
-                // The grid rows carry no Id, so this relies on PopulateDataGridView having
-                // renumbered Order. If nothing matches, the dereferences below throw.
-                var storedCustomEvent = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.FirstOrDefault(
-                    template => template.TemplateName == selectedTemplateName && template.Order == selectedIntOrder);
-
-                _selectedTemplateItem.Id = storedCustomEvent.Id;
-                _selectedTemplateItem.TemplateName = storedCustomEvent.TemplateName;
-                _selectedTemplateItem.TemplateId = storedCustomEvent.TemplateId;
-                _selectedTemplateItem.Description = storedCustomEvent.Description;
-                _selectedTemplateItem.Order = storedCustomEvent.Order;
-
-                // The combo box list leaves out templates that are already used. Passing true adds
-                // back this row's own template, so it can still be selected and shown as
-                // SelectedValue.
-                UpdateTemplateComboBoxDataSource(isRowSelected);
-                TemplateComboBox.SelectedValue = _selectedTemplateItem.TemplateId;
-                CustomTrackingDescriptionTextBox.Text = _selectedTemplateItem.Description;
-                OrderNumericUpDown.Value = _selectedTemplateItem.Order;
-                OrderNumericUpDown.Maximum = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Count;
-                DeleteButton.Enabled = true;
-            }
-            else
-            {
-                ResetInputsAndCurrentModel();
-                OrderNumericUpDown.Maximum = _dataStore.CurrentModel.TrackingInfo.CustomTrackingEvents.Count + 1;
-                DeleteButton.Enabled = false;
-
-                UpdateTemplateComboBoxDataSource(false);
-            }
-
-            AfterRowSelectionStateChanged(isRowSelected);
         }
 
         #endregion
