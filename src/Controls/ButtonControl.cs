@@ -126,12 +126,18 @@ namespace PD2015.Controls
         }
 
         /// <summary>
-        /// Event handler for row deletion by user
-        /// Updates data store when user deletes a row using the row menu
+        /// Event handler for row removal
+        /// Updates data store when user deletes a row with the Delete key
         /// </summary>
-        private void ButtonDataGridView_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+        private void ButtonDataGridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            UpdateDataStoreButtons();
+            // Mono raises only RowsRemoved on Delete, which needs the grid focused. Mono also raises
+            // it while binding the grid when the dialog opens, and in the grid's Dispose after
+            // dropping its column; saving then would empty the stored names.
+            if (this.ButtonDataGridView.Focused && this.ButtonDataGridView.Columns.Count > 0)
+            {
+                UpdateDataStoreButtons();
+            }
         }
 
         /// <summary>
@@ -234,7 +240,7 @@ namespace PD2015.Controls
             this.ButtonDataGridView.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.ButtonDataGridView_CellLeave);
             this.ButtonDataGridView.CurrentCellChanged += new System.EventHandler(this.ButtonDataGridView_CellValueChanged);
             this.ButtonDataGridView.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.ButtonDataGridView_UserAddedRow);
-            this.ButtonDataGridView.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.ButtonDataGridView_UserDeletedRow);
+            this.ButtonDataGridView.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.ButtonDataGridView_RowsRemoved);
             //
             // ButtonControl
             //
