@@ -849,10 +849,7 @@ namespace PD2015
 
                     MailModel model = XmlHelper.TryGetMailModelFromSerializedString(currentShape.Data1);
 
-                    var emailPattern = "^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\\.[a-zA-Z]{2,}$";
-                    bool hasValidRecipients = model.Recipients != null && model.Recipients.Length > 0 && model.Recipients.All(r => !string.IsNullOrWhiteSpace(r) && Regex.IsMatch(r, emailPattern));
-                    bool hasValidMessage = !string.IsNullOrWhiteSpace(model.Message);
-                    if (!hasValidRecipients || !hasValidMessage)
+                    if (!HasValidMailData(model))
                     {
                         MessageBox.Show($"{currentShape.Text} must have a valid data.");
                         errorCount += 1;
@@ -895,6 +892,18 @@ namespace PD2015
                 errorCount += 1;
                 MessageBox.Show($"An unexpected error occurred in ValidateShape: {ex.Message}");
             }
+        }
+
+        /// <summary>
+        /// A Mail task needs at least one recipient, each one an address, and a message. The Mail
+        /// tab of the task dialog applies the same rule.
+        /// </summary>
+        internal static bool HasValidMailData(MailModel model)
+        {
+            var emailPattern = "^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\\.[a-zA-Z]{2,}$";
+            bool hasValidRecipients = model.Recipients != null && model.Recipients.Length > 0 && model.Recipients.All(r => !string.IsNullOrWhiteSpace(r) && Regex.IsMatch(r, emailPattern));
+            bool hasValidMessage = !string.IsNullOrWhiteSpace(model.Message);
+            return hasValidRecipients && hasValidMessage;
         }
 
         /// <summary>
@@ -2419,6 +2428,23 @@ namespace PD2015
         }
 
         /// <summary>
+        /// Tree text has the form "Name  - vN" or "Name  - vN. OnLine" (two spaces before "-").
+        /// IndexOf(" - ") finds the second space, and Trim drops the first. Example: "Orders  - v3.
+        /// OnLine" gives process "Orders", and the text after " - v" is "3. OnLine", cut at "." to
+        /// "3". A version containing "." would be truncated at that point.
+        /// </summary>
+        private static (string Name, string Version) ProcessNameAndVersion(string nodeText)
+        {
+            string processT = nodeText.Substring(0, nodeText.IndexOf(@" - ")).Trim();
+            string versionT = nodeText.Substring(nodeText.IndexOf(@" - v") + 4);
+            if (versionT.Contains(@"."))
+            {
+                versionT = versionT.Substring(0, versionT.IndexOf(@".")).Trim();
+            }
+            return (processT, versionT);
+        }
+
+        /// <summary>
         /// Opens the process whose tree text is "Name  - vN" or "Name  - vN. OnLine" in the
         /// drawing control. While another process is open the selection goes back to it.
         /// </summary>
@@ -2426,12 +2452,7 @@ namespace PD2015
         {
             try
             {
-                string processT = nodeText.Substring(0, nodeText.IndexOf(@" - ")).Trim();
-                string versionT = nodeText.Substring(nodeText.IndexOf(@" - v") + 4);
-                if (versionT.Contains(@"."))
-                {
-                    versionT = versionT.Substring(0, versionT.IndexOf(@".")).Trim();
-                }
+                var (processT, versionT) = ProcessNameAndVersion(nodeText);
                 if (current_process != "")
                 {
                     if (current_process == processT && current_version == versionT)
@@ -2529,17 +2550,7 @@ namespace PD2015
                     }
                     else
                     {
-                        // Tree text has the form "Name  - vN" or "Name  - vN. OnLine" (two spaces
-                        // before "-"). IndexOf(" - ") finds the second space, and Trim drops the
-                        // first. Example: "Orders  - v3. OnLine" gives process "Orders", and the
-                        // text after " - v" is "3. OnLine", cut at "." to "3". A version
-                        // containing "." would be truncated at that point.
-                        string processT = selectedProcessNode.Text.Substring(0, selectedProcessNode.Text.IndexOf(@" - ")).Trim();
-                        string versionT = selectedProcessNode.Text.Substring(selectedProcessNode.Text.IndexOf(@" - v") + 4);
-                        if (versionT.Contains(@"."))
-                        {
-                            versionT = versionT.Substring(0, versionT.IndexOf(@".")).Trim();
-                        }
+                        var (processT, versionT) = ProcessNameAndVersion(selectedProcessNode.Text);
                         // Only the Fields node of the already open process may be chosen. Any
                         // other selection is reverted to current_node with AfterSelect detached,
                         // so the revert does not re-enter this handler.

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net.Mail;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PD2015.Constants;
 using PD2015.Enums;
@@ -14,9 +13,6 @@ namespace PD2015.Controls
 {
     public partial class MailControl : UserControl
     {
-        // The address rule FrmMain.ValidateShape applies to each recipient.
-        private const string EmailPattern = "^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\\.[a-zA-Z]{2,}$";
-
         private DataStore DataStore => DataStore.Instance;
 
         private readonly MailModel _mailModel;
@@ -139,11 +135,8 @@ namespace PD2015.Controls
 
         private void ValidateModel()
         {
-            // The same checks as the Mail case of FrmMain.ValidateShape: at least one recipient,
-            // each one an address, and a message.
-            var hasValidRecipients = _mailModel.Recipients != null && _mailModel.Recipients.Length > 0 &&
-                                     _mailModel.Recipients.All(r => !string.IsNullOrWhiteSpace(r) && Regex.IsMatch(r, EmailPattern));
-            _mailModel.Isvalid = hasValidRecipients && !string.IsNullOrWhiteSpace(_mailModel.Message);
+            // The same rule Validate applies to a Mail task.
+            _mailModel.Isvalid = FrmMain.HasValidMailData(_mailModel);
         }
     }
 }
