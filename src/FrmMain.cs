@@ -191,11 +191,11 @@ namespace PD2015
 
                     else if (FrmSave.returnSaveChoice == "Save as a new version")
                     {
-                        Create_Copy_For_New_Process(treeView1.SelectedNode);
-                        // The copy is saved from the drawing as shown, so the work-item count
-                        // suffixes are removed after the copy rather than before. The return skips
-                        // the database save of this map, because the copy already stored it.
+                        // The work-item count suffixes are removed first, so the copy stores the
+                        // plain task names. The return skips the database save of this map,
+                        // because the copy already stored it.
                         RemoveTaskCounts();
+                        Create_Copy_For_New_Process(treeView1.SelectedNode);
                         return true; // No need to save shapes again since we saved the copy process.
                     }
 
@@ -934,11 +934,11 @@ namespace PD2015
                     string currentShapeTextToUse;
                     if (currentShape.Name.Contains("Queue"))
                     {
-                        currentShapeTextToUse = GetXmlVal(currentShape.Data1, "QueueName");
+                        currentShapeTextToUse = XmlHelper.TryGetQueueModelFromSerializedString(currentShape.Data1).DbName;
                     }
                     else if (currentShape.Name.Contains("User"))
                     {
-                        currentShapeTextToUse = GetXmlVal(currentShape.Data1, "InboxName");
+                        currentShapeTextToUse = XmlHelper.TryGetInboxModelFromSerializedString(currentShape.Data1).InboxName;
                     }
                     else
                     {
@@ -2509,6 +2509,7 @@ namespace PD2015
         {
             axDrawingControl1.Src = mapFile;
             _visioWindow = axDrawingControl1.Window;
+            _visioWindow.Zoom = zoomSet;
             _visioPage = axDrawingControl1.Document.Pages[1];
 
             dataStore.SetCurrentProcessId(current_processId);
@@ -2538,6 +2539,9 @@ namespace PD2015
             try
             {
                 TreeNode selectedNode = treeView1.SelectedNode;
+                // An import reloads the tree under the click that started it, so the click's own
+                // selection can end on no node.
+                if (selectedNode == null) return;
                 // Node text is the only identity used here. A process or group literally named
                 // "Fields" or "Process Groups" would be handled as that special node.
                 if (selectedNode.Text == "Fields")
@@ -3028,12 +3032,12 @@ namespace PD2015
                         processName4Change = node.Text;
                     }
 
-                    // The lookup is by name only. With several versions, whichever row comes first
-                    // is renamed, while this node's label changes.
-                    var processId = int.Parse(GetRecordValue("Select ProcessId from ATProcessDefinition Where ProcessName = @processName4Change", "ProcessId",
+                    // The lookup takes the node's version too, so the row of this node is renamed.
+                    var processId = int.Parse(GetRecordValue("Select ProcessId from ATProcessDefinition Where ProcessName = @processName4Change And ProcessVersion = @processVersion", "ProcessId",
                         new Dictionary<string, string>
                             {
-                                { "@processName4Change", processName4Change }
+                                { "@processName4Change", processName4Change },
+                                { "@processVersion", ProcessNameAndVersion(node.Text).Version }
                             }));
                     ExecuteSql("Update ATProcessDefinition Set ProcessName = @addProcess Where ProcessId = @processId",
                         new Dictionary<string, object>
@@ -3044,6 +3048,7 @@ namespace PD2015
                     if (current_process == processName4Change)
                     {
                         current_process = FrmNewProcess.addProcess;
+                        dataStore.SetCurrentProcessName(current_process);
                     }
 
                     node.Text = FrmNewProcess.addProcess + processVersion;

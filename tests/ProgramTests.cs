@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Visio;
 using Application = System.Windows.Forms.Application;
@@ -78,6 +79,13 @@ namespace PD2015.Tests
             return FrmMain.treeView1.Nodes[0].Nodes[0].Nodes[0];
         }
 
+        private static void SetQueueDbName(Shape queue, string dbName)
+        {
+            DataStore.Instance.SetTaskShapeObject(queue);
+            ((Queue)DataStore.Instance.CurrentModel).DbName = dbName;
+            DataStore.Instance.SetModel();
+        }
+
         [Fact]
         public void SelectedProcessOpensItsMapWhoseShapesAndBranchesAreSetUpAndSaved()
         {
@@ -85,6 +93,10 @@ namespace PD2015.Tests
             FrmMain.treeView1.SelectedNode = node;
 
             Assert.True(MapButtonsEnabled);
+            Window window = ((AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl)Field("axDrawingControl1")).Window;
+            double openedZoom = window.Zoom;
+            ((Button)Field("btnZoomPlus")).PerformClick();
+            Assert.True(window.Zoom > openedZoom);
             Assert.Equal("Orders", DataStore.Instance.CurrentProcessName);
             Assert.Equal("Amount", Assert.Single(DataStore.Instance.CurrentProcessFields).Name);
 
@@ -139,7 +151,12 @@ namespace PD2015.Tests
             TreeNode node = AddProcess(status: 1);
             FrmMain.treeView1.SelectedNode = node;
             int firstId = FrmMain.current_processId;
-            MapPage.Drop("Start", 1, 1);
+            Shape queue = MapPage.Drop("Queue", 1, 1);
+            SetQueueDbName(queue, "OrdersQ");
+            int eventId = database.Scalar("Insert into ATEventDefinition (ProcessID, EventName, EventTypeID) Values (@id, 'OrdersQ', 2); SELECT SCOPE_IDENTITY()", ("@id", firstId));
+            database.Scalar("Insert into ATWorkItemReference (WorkItemId, EventId) Values (1, @eventId); SELECT 1", ("@eventId", eventId));
+            Call("ShowWorkItemCounts");
+            Assert.Equal("Queue\n\rWorkItems - 1", queue.Text);
 
             database.DialogActions.Enqueue(Click(choice));
             database.DialogActions.Enqueue(Click("Yes"));
@@ -149,7 +166,9 @@ namespace PD2015.Tests
             Assert.Equal(firstStaysOnline ? 1 : 0, database.Scalar("Select Status From ATProcessDefinition Where ProcessId = @id", ("@id", firstId)));
             int openId = FrmMain.current_processId;
             Assert.Equal(choice == "Save as a new version", openId != firstId);
-            Assert.Equal(choice == "Cancel" ? 0 : 1, database.Scalar("Select count(1) From ATProcessDefinition Where ProcessId = @id And length(Map) > 0", ("@id", openId)));
+            byte[] map = (byte[])PDRepository.LoadRecordSet("Select Map From ATProcessDefinition Where ProcessId = @id", new Dictionary<string, object> { { "@id", openId } }).Tables[0].Rows[0]["Map"];
+            Assert.Equal(choice != "Cancel", map.Length > 0);
+            Assert.DoesNotContain("WorkItems", Encoding.UTF8.GetString(map));
         }
 
         [Fact]
@@ -161,9 +180,7 @@ namespace PD2015.Tests
             Shape start = page.Drop("Start", 1, 7), queue = page.Drop("Queue", 3, 7), stop = page.Drop("Stop", 5, 7);
             page.Connect(start, queue);
             page.Connect(queue, stop);
-            DataStore.Instance.SetTaskShapeObject(queue);
-            ((Queue)DataStore.Instance.CurrentModel).DbName = "OrdersQ";
-            DataStore.Instance.SetModel();
+            SetQueueDbName(queue, "OrdersQ");
 
             ((Button)Field("btnBuild")).PerformClick();
 
