@@ -18,9 +18,9 @@ namespace PD2015
         private List<ProcessField> OriginalProcessFields { get; set; } = new List<ProcessField>();
         /// <summary>
         /// This one instance is reused for every edit. Its values are copied into list entries on
-        /// save, never stored itself.
+        /// save, never stored itself. Display starts off, as the unchecked box shows it.
         /// </summary>
-        private ProcessField CurrentProcessFieldData = new ProcessField();
+        private ProcessField CurrentProcessFieldData = new ProcessField { Display = false };
 
         private bool isNameValid;
         private bool isFieldSelected;

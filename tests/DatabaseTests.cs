@@ -60,7 +60,7 @@ namespace PD2015.Tests
             int processId = NewProcess("Orders");
             var fields = new List<ProcessField>
             {
-                new ProcessField { Name = "Customer", Alias = "Customer", Index = 1, InitialValue = "none" },
+                new ProcessField { Name = "Customer", Alias = "Customer Name", Index = 1, InitialValue = "none" },
                 new ProcessField { Name = "Amount", Alias = "Amount", Index = null, Type = ProcessFieldsType.Number, Display = false },
                 new ProcessField { Name = "Decision", Alias = "Decision", Index = 3 }
             };
@@ -68,7 +68,7 @@ namespace PD2015.Tests
 
             var saved = ProcessFieldsRepository.GetProcessFieldsByProcessId(processId);
             Assert.Equal(new[] { "Customer", "Amount" }, saved.ConvertAll(f => f.Name));
-            Assert.Equal((1, ProcessFieldsType.String, "none", true), (saved[0].Index.Value, saved[0].Type, saved[0].InitialValue, saved[0].Display));
+            Assert.Equal((1, "Customer Name", ProcessFieldsType.String, "none", true), (saved[0].Index.Value, saved[0].Alias, saved[0].Type, saved[0].InitialValue, saved[0].Display));
             Assert.Equal((null, ProcessFieldsType.Number, "", false), (saved[1].Index, saved[1].Type, saved[1].InitialValue, saved[1].Display));
 
             fields[0].InitialValue = "walk-in";

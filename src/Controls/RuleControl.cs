@@ -40,9 +40,12 @@ namespace PD2015.Controls
             this.value2TextBox.Visible = false;
             this.value2TextBox.TextChanged += TbVariable2_TextChanged;
 
-            ruleTableLayoutPanel.Controls.Add(this.value2TextBox);
-            ruleTableLayoutPanel.SetCellPosition(this.value2TextBox,
-                ruleTableLayoutPanel.GetCellPosition(cboxRuleVariable2));
+            var cell = ruleTableLayoutPanel.GetCellPosition(cboxRuleVariable2);
+            ruleTableLayoutPanel.Controls.Add(this.value2TextBox, cell.Column, cell.Row);
+            // The box shares the combo box's cell. Mono's layout gives a shared cell to the first
+            // of the two in the panel's list, shown or not, so the shown one is kept first.
+            this.value2TextBox.VisibleChanged += (sender, e) => ruleTableLayoutPanel.Controls.SetChildIndex(
+                this.value2TextBox, this.value2TextBox.Visible ? 0 : ruleTableLayoutPanel.Controls.Count - 1);
         }
 
         private void SetupControlUi()

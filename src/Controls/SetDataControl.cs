@@ -80,8 +80,8 @@ namespace PD2015.Controls
             {
                 foreach (var dataRow in _setDataModel.Data)
                 {
-                    setdataGridView.Rows.Add(dataRow.ToType, dataRow.ToTypeValue, dataRow.FromType,
-                        dataRow.FromTypeValue);
+                    setdataGridView.Rows.Add(dataRow.FromType, dataRow.FromTypeValue, dataRow.ToType,
+                        dataRow.ToTypeValue);
                 }
             }
         }
@@ -225,8 +225,8 @@ namespace PD2015.Controls
                 };
 
                 _setDataModel.Data.Add(newSetDataModelRow);
-                setdataGridView.Rows.Add(_rowToAdd.ToType, _rowToAdd.ToTypeValue, _rowToAdd.FromType,
-                    _rowToAdd.FromTypeValue);
+                setdataGridView.Rows.Add(_rowToAdd.FromType, _rowToAdd.FromTypeValue, _rowToAdd.ToType,
+                    _rowToAdd.ToTypeValue);
 
                 _rowToAdd.ToType = null;
                 _rowToAdd.ToTypeValue = null;

@@ -29,7 +29,7 @@ namespace PD2015.Controls
             // handlers. The unit is saved and validity recomputed without any user edit. A value
             // outside the control's Minimum/Maximum range throws.
             NumPendTimeValue.Value = _timerModel.TimeValue;
-            if (_timerModel.TimeUnit != null) cbPendTimeUnit.SelectedItem = _timerModel.TimeUnit;
+            if (!String.IsNullOrEmpty(_timerModel.TimeUnit)) cbPendTimeUnit.SelectedItem = _timerModel.TimeUnit;
             else cbPendTimeUnit.SelectedItem = TimerUnits.Minutes.ToString();
         }
 

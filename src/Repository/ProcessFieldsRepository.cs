@@ -28,7 +28,7 @@ namespace PD2015.Repository
         {           
             // Rows named Decision are left out of the list, and the order follows FieldID.
             using (SqlConnection conn = new SqlConnection(DataStore.ConnectionString))
-            using (SqlCommand command = new SqlCommand("Select FieldID, [Index], FieldName, DataType, InitialValue, Display from ATFieldDefinition WHERE ProcessID = @processId And FieldName <> 'Decision' Order by FieldID", conn))
+            using (SqlCommand command = new SqlCommand("Select FieldID, [Index], FieldName, Alias, DataType, InitialValue, Display from ATFieldDefinition WHERE ProcessID = @processId And FieldName <> 'Decision' Order by FieldID", conn))
             {
                 // Add the parameter
                 command.Parameters.AddWithValue("@processId", processId);
@@ -40,14 +40,12 @@ namespace PD2015.Repository
                     var list = new List<ProcessField>();
                     while (reader.Read())
                     {
-                        // Name and Alias are both filled from FieldName here, so an Alias saved
-                        // separately is not read back by this query.
                         var processField = new ProcessField
                         {
                             Id = Convert.ToInt32(reader["FieldID"]),
                             Index = reader["Index"] != DBNull.Value ? Convert.ToInt32(reader["Index"]) : (int?)null,
                             Name = reader["FieldName"].ToString(),
-                            Alias = reader["FieldName"].ToString(),
+                            Alias = reader["Alias"].ToString(),
                             Type = (ProcessFieldsType)Enum.Parse(typeof(ProcessFieldsType), reader["DataType"].ToString()),
                             InitialValue = reader["InitialValue"].ToString(),
                             Display = Convert.ToBoolean(reader["Display"])
