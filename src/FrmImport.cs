@@ -45,7 +45,7 @@ namespace PD2015
             int lblcount = 0;
             var dirList = new List<string>();
 
-            dirList.Concat(System.IO.Directory.GetDirectories(importFile).ToList());
+            dirList.AddRange(System.IO.Directory.GetDirectories(importFile));
 
 
             // With no listed folders, the import root itself becomes the single group row.
@@ -62,9 +62,9 @@ namespace PD2015
                 formProcessGroupName = Path.GetFileName(importFile);
             }
 
-            // The level switches to Process only when every listed folder name ends in " - v"
-            // followed by digits.
-            importLevel = AllItemsAreProcesses(dirList.ToArray()) ? Enums.ProcessImportLevel.Process : importLevel;
+            // The level is Process only when every listed folder name ends in " - v" followed by
+            // digits; otherwise the listed folders are groups, and map and field paths include them.
+            importLevel = AllItemsAreProcesses(dirList.ToArray()) ? Enums.ProcessImportLevel.Process : Enums.ProcessImportLevel.ProcessGroup;
 
             try
             {
@@ -234,7 +234,7 @@ namespace PD2015
                 string objectPgId = "";
                 int objID = 0;
 
-                string processShortName = processName.Substring(0, processName.IndexOf(" - v") - 1);
+                string processShortName = processName.Substring(0, processName.IndexOf(" - v")).Trim();
                 // Version is the text after " - v", so "Flow - v3" gives "3". A non-numeric
                 // version throws and ends in the catch below.
                 string processVersion = processName.Substring(processName.IndexOf(" - v") + 4);
@@ -289,11 +289,16 @@ namespace PD2015
                                 string wiCnt = PD2015.Repository.PDRepository.LoadRecordSet(sql).Tables[0].Rows.Count.ToString();
                                 if (MessageBox.Show("There are " + wiCnt + " workItems that will be deleted.\n\rReplace the process with the exported process?", "Replace Process?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                                 {
+                                    // The old process is deleted only once the exported one is in,
+                                    // so a failed import leaves it as it was.
+                                    bool imported = Import_Process(processGroupName, Convert.ToInt32(objectPgId), processName, false, false);
                                     this.Cursor = Cursors.WaitCursor;
-                                    ProcessRepository.Delete_Process_Using_ProcessID(objID, true);
+                                    imported = imported && ProcessRepository.Delete_Process_Using_ProcessID(objID, true);
                                     this.Cursor = Cursors.Default;
+                                    FrmMain.treeView1.Nodes.Clear();
+                                    FrmMain.LoadTreeView();
 
-                                    return Import_Process(processGroupName, Convert.ToInt32(objectPgId), processName, true, false);
+                                    return imported;
                                 }
                                 else
                                 {
@@ -307,9 +312,8 @@ namespace PD2015
                             if (MessageBox.Show(processGroupName + "    " + processName + "  Exist and is not Online.\n\rReplace the process with the exported process?", "Replace Process?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
                                 objID = int.Parse(FrmMain.GetRecordValue($"Select ProcessId from ATProcessDefinition WHERE ProcessGroupId = {Convert.ToInt32(objectPgId)} AND ProcessName = @processShortName AND ProcessVersion = {Convert.ToInt32(processVersion)}", "ProcessId", new Dictionary<string, string> { { "@processShortName", processShortName } }));
-                                ProcessRepository.Delete_Process_Using_ProcessID(objID, true);
-
-                                return Import_Process(processGroupName, Convert.ToInt32(objectPgId), processName, false, false);
+                                return Import_Process(processGroupName, Convert.ToInt32(objectPgId), processName, false, false)
+                                       && ProcessRepository.Delete_Process_Using_ProcessID(objID, true);
                             }
                             else
                             {
@@ -339,7 +343,7 @@ namespace PD2015
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                var processShortName = processName.Substring(0, processName.IndexOf(" - v") - 1);
+                var processShortName = processName.Substring(0, processName.IndexOf(" - v")).Trim();
                 int newVersionNumber = 0;
 
                 // Get map data
@@ -456,9 +460,10 @@ namespace PD2015
 
         private byte[] GetProcessMap(string processName, string processGroupName)
         {
-            // The path is root\name\name.vsdx, or root\name.vsdx when isProcessLevelDir is set.
-            string mapFile = importFile + "" + (isProcessLevelDir ? "" : "\\" + processName) + "\\" + processName + ".vsdx";
-            using (FileStream fs = new FileStream(mapFile, FileMode.OpenOrCreate, FileAccess.Read))
+            // The path is root\name\name.vsdx, root\group\name\name.vsdx when the root holds group
+            // folders, or root\name.vsdx when isProcessLevelDir is set. A missing file throws.
+            string mapFile = importFile + "" + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName) + "\\" + processName + ".vsdx";
+            using (FileStream fs = new FileStream(mapFile, FileMode.Open, FileAccess.Read))
             {
                 byte[] bytes = new byte[fs.Length];
                 fs.Read(bytes, 0, System.Convert.ToInt32(fs.Length));
@@ -471,7 +476,7 @@ namespace PD2015
         {
             // A missing, unreadable or empty fields.xml gives an empty list, so the process is
             // imported with no fields.
-            string xmlFile = importFile + "" + (isProcessLevelDir ? "" : "\\" + processName) + "\\fields.xml";
+            string xmlFile = importFile + "" + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName) + "\\fields.xml";
             string fieldXml;
             try
             {

@@ -197,17 +197,19 @@ namespace PD2015.Tests
             TreeNode node = AddProcess();
             FrmMain.treeView1.SelectedNode = node;
             MapPage.Drop("Start", 1, 1);
+            DataStore.Instance.CurrentProcessFields[0].InitialValue = "Smith & Sons";
             Call("SaveProcessMap");
             byte[] map = (byte[])PDRepository.LoadRecordSet("Select Map From ATProcessDefinition").Tables[0].Rows[0][0];
             ((Button)Field("btnClose")).PerformClick();
 
-            string groupFolder = Path.Combine(database.Folder, "export", "Sales");
-            Assert.True((bool)Call("Export_Process", groupFolder, node));
+            string exportFolder = Path.Combine(database.Folder, "export");
+            Assert.True((bool)Call("Export_Process", Path.Combine(exportFolder, "Sales"), node));
             ProcessRepository.Delete_Process_Using_ProcessID(FrmMain.current_processId == 0 ? 1 : FrmMain.current_processId, true);
             Assert.Equal(0, database.Scalar("Select count(1) From ATProcessDefinition"));
 
-            FrmImport.importFile = groupFolder;
-            using (var import = new FrmImport(ProcessImportLevel.Process, "Sales"))
+            // The export root holds group folders, each listed with its process folders.
+            FrmImport.importFile = exportFolder;
+            using (var import = new FrmImport(ProcessImportLevel.ProcessGroup, null))
             {
                 import.Show();
                 var rows = Find<ListBox>(import).Items.OfType<CheckBox>().ToList();
@@ -218,7 +220,29 @@ namespace PD2015.Tests
 
             var imported = PDRepository.LoadRecordSet("Select ProcessId, ProcessVersion, Map From ATProcessDefinition Where ProcessName = 'Orders'").Tables[0].Rows[0];
             Assert.Equal(map, (byte[])imported["Map"]);
-            Assert.Equal("Amount", Assert.Single(ProcessFieldsRepository.GetProcessFieldsByProcessId(Convert.ToInt32(imported["ProcessId"]))).Name);
+            ProcessField field = Assert.Single(ProcessFieldsRepository.GetProcessFieldsByProcessId(Convert.ToInt32(imported["ProcessId"])));
+            Assert.Equal(("Amount", "Smith & Sons"), (field.Name, field.InitialValue));
+
+            // A process folder named with one space before "- v" and without its map file: the
+            // stored process is found and offered for replacing, and the failed import keeps it.
+            string groupFolder = Path.Combine(exportFolder, "Sales");
+            Directory.Move(Path.Combine(groupFolder, "Orders  - v1"), Path.Combine(groupFolder, "Orders - v1"));
+            File.Delete(Path.Combine(groupFolder, "Orders - v1", "Orders  - v1.vsdx"));
+            var shown = new List<string>();
+            database.DialogActions.Enqueue(dialog => { shown.Add(dialog.Text); Click("Yes")(dialog); });
+            database.DialogActions.Enqueue(dialog => shown.Add(dialog.Text));
+            FrmImport.importFile = groupFolder;
+            using (var import = new FrmImport(ProcessImportLevel.Process, "Sales"))
+            {
+                import.Show();
+                Find<ListBox>(import).Items.OfType<CheckBox>().Single(r => r.Text == "Orders - v1").Checked = true;
+                Find<Button>(import, b => b.Text == "Import").PerformClick();
+            }
+
+            Assert.Equal("Replace Process?", shown.First());
+            var maps = PDRepository.LoadRecordSet("Select Map From ATProcessDefinition").Tables[0].Rows;
+            Assert.Equal(1, maps.Count);
+            Assert.Equal(map, (byte[])maps[0]["Map"]);
         }
     }
 }

@@ -471,9 +471,10 @@ namespace PD2015.Helpers
                 FieldImportModel item = new FieldImportModel
                 {
                     ProcessId = processId,
-                    Name = XmlHelper.GetXmlVal(text2, "Name"),
+                    // Name and Default were escaped by SetFolderFieldsToXml, so they are unescaped here.
+                    Name = System.Net.WebUtility.HtmlDecode(XmlHelper.GetXmlVal(text2, "Name")),
                     Index = (flag ? result : num),
-                    Default = XmlHelper.GetXmlVal(text2, "Default"),
+                    Default = System.Net.WebUtility.HtmlDecode(XmlHelper.GetXmlVal(text2, "Default")),
                     Display = (bool.TryParse(PD2015.FrmMain.GetXmlVal(text2, "Display"), out flag2) && flag2),
                     Type = (Enum.TryParse<FieldImportType>(PD2015.FrmMain.GetXmlVal(text2, "Type"), out result2)
                         ? result2
