@@ -71,12 +71,15 @@ namespace PD2015.Tests
             Assert.Equal((1, "Customer Name", ProcessFieldsType.String, "none", true), (saved[0].Index.Value, saved[0].Alias, saved[0].Type, saved[0].InitialValue, saved[0].Display));
             Assert.Equal((null, ProcessFieldsType.Number, "", false), (saved[1].Index, saved[1].Type, saved[1].InitialValue, saved[1].Display));
 
-            fields[0].InitialValue = "walk-in";
-            fields.RemoveAt(1);
-            ProcessFieldsRepository.SaveProcessFields(fields, processId);
+            // The list as it is read back, without the Decision row, with a name changed in case only.
+            saved[0].Name = "CUSTOMER";
+            saved[0].InitialValue = "walk-in";
+            saved.RemoveAt(1);
+            ProcessFieldsRepository.SaveProcessFields(saved, processId);
 
             ProcessField customer = Assert.Single(ProcessFieldsRepository.GetProcessFieldsByProcessId(processId));
-            Assert.Equal(("Customer", "walk-in"), (customer.Name, customer.InitialValue));
+            Assert.Equal(("CUSTOMER", "walk-in"), (customer.Name, customer.InitialValue));
+            Assert.Equal(1, database.Scalar("Select count(1) From ATFieldDefinition Where FieldName = 'Decision'"));
         }
 
         [Fact]
@@ -140,6 +143,8 @@ namespace PD2015.Tests
 
             field.SetValue(form, new ProcessField { InitialValue = "SELECT UserNam FROM ATUser" });
             Assert.False((bool)Call(form, "TestOptionInitialValueSql", true));
+
+            Assert.False(Helpers.SqlHelper.IsSafeSelectQuery("SELECT UserName INTO UserCopy FROM ATUser"));
         }
     }
 }

@@ -21,21 +21,16 @@ namespace PD2015.Helpers
             if (!Regex.IsMatch(trimmed, @"^\s*(SELECT|WITH)\b", RegexOptions.IgnoreCase))
                 return false;
 
-            // Remove string literals to avoid false positives
-            var noStrings = Regex.Replace(sql, @"'([^']|'')*'", "");
-
-            // Remove block comments /* ... */
-            noStrings = Regex.Replace(noStrings, @"/\*.*?\*/", "", RegexOptions.Singleline);
-
-            // Remove line comments -- ...
-            noStrings = Regex.Replace(noStrings, @"--.*$", "", RegexOptions.Multiline);
+            // Remove string literals, block comments /* ... */ and line comments -- ... in one
+            // left-to-right pass, so a quote inside a comment cannot pair with a later one
+            var noStrings = Regex.Replace(sql, @"'([^']|'')*'|/\*.*?\*/|--[^\r\n]*", "", RegexOptions.Singleline);
 
             // Reject multiple statements
             if (noStrings.Contains(";"))
                 return false;
 
-            // Reject known DML/DDL keywords anywhere
-            if (Regex.IsMatch(noStrings, @"\b(INSERT|UPDATE|DELETE|MERGE|DROP|ALTER|CREATE|TRUNCATE|EXEC|EXECUTE)\b", RegexOptions.IgnoreCase))
+            // Reject known DML/DDL, SELECT ... INTO, permission and server-control keywords anywhere
+            if (Regex.IsMatch(noStrings, @"\b(INSERT|UPDATE|DELETE|MERGE|DROP|ALTER|CREATE|TRUNCATE|EXEC|EXECUTE|INTO|GRANT|REVOKE|DENY|SHUTDOWN|KILL|RECONFIGURE)\b", RegexOptions.IgnoreCase))
                 return false;
 
             return true;

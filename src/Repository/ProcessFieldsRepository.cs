@@ -74,7 +74,8 @@ namespace PD2015.Repository
                     try
                     {                        
                         // Retrieve existing field names from the database.
-                        var existingFieldNames = new HashSet<string>();
+                        // Names are compared without regard to case, as the database compares them.
+                        var existingFieldNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                         using (var selectCmd = new SqlCommand("SELECT FieldName FROM ATFieldDefinition WHERE ProcessID = @processId", conn, transaction))
                         {
                             selectCmd.Parameters.AddWithValue("@processId", processId);
@@ -84,7 +85,7 @@ namespace PD2015.Repository
                                 {
                                     // Rows are matched by FieldName, so renaming a field in the
                                     // list is stored as an insert of the new name plus a delete of
-                                    // the old one.
+                                    // the old one; a change of case only is stored as an update.
                                     existingFieldNames.Add(reader.GetString(0));
                                 }
                             }
@@ -93,14 +94,12 @@ namespace PD2015.Repository
                         // Process insert or update for each field in the grid.
                         foreach (var field in processFields)
                         {
-                            // Names are compared with the default case-sensitive string comparer,
-                            // so a change of case only counts as a different name.
                             if (existingFieldNames.Contains(field.Name))
                             {
                                 // Record exists; update it.
                                 using (var updateCmd = new SqlCommand(
                                     "UPDATE ATFieldDefinition " +
-                                    "SET [Index] = @Index, Alias = @Alias, DataType = @DataType, InitialValue = @InitialValue, Display = @Display " +
+                                    "SET FieldName = @FieldName, [Index] = @Index, Alias = @Alias, DataType = @DataType, InitialValue = @InitialValue, Display = @Display " +
                                     "WHERE ProcessID = @ProcessID AND FieldName = @FieldName", conn, transaction))
                                 {
                                     updateCmd.Parameters.AddWithValue("@Index", field.Index ?? (object)DBNull.Value);
@@ -135,10 +134,11 @@ namespace PD2015.Repository
                         }
 
                         // Delete records in the database that are no longer present in the grid.
-                        var currentFieldNames = new HashSet<string>(processFields.ConvertAll(f => f.Name));
+                        // The Decision row is never in the list, which is read without it, so it stays.
+                        var currentFieldNames = new HashSet<string>(processFields.ConvertAll(f => f.Name), StringComparer.OrdinalIgnoreCase);
                         foreach (var dbFieldName in existingFieldNames)
                         {
-                            if (!currentFieldNames.Contains(dbFieldName))
+                            if (!currentFieldNames.Contains(dbFieldName) && !dbFieldName.Equals("Decision", StringComparison.OrdinalIgnoreCase))
                             {
                                 using (var deleteCmd = new SqlCommand(
                                     "DELETE FROM ATFieldDefinition WHERE ProcessID = @ProcessID AND FieldName = @FieldName", conn, transaction))
