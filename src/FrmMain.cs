@@ -244,7 +244,7 @@ namespace PD2015
 
                 // The map is passed as a binary parameter; only the integer id is interpolated.
                 string myConString = $"Update ATProcessDefinition Set Map = @imageBytes Where ProcessId = {current_processId}";
-                SqlConnection myConnection = new SqlConnection();
+                using SqlConnection myConnection = new SqlConnection();
                 SqlCommand myCommand = new SqlCommand();
                 myConnection.ConnectionString = db_DataConnStr;
                 myConnection.Open();
@@ -1113,6 +1113,8 @@ namespace PD2015
             {
                 try
                 {
+                    // Cleared first, so a failed Open leaves no earlier build's transaction to roll back.
+                    SQLTransaction = null;
                     sqlCnn.Open();
                     SQLGlobalCommand = sqlCnn.CreateCommand();
                     SQLTransaction = sqlCnn.BeginTransaction("BuildTransaction");
@@ -1147,11 +1149,11 @@ namespace PD2015
                     SQLGlobalCommand.CommandText = sqlText;
                     SQLGlobalCommand.ExecuteNonQuery();
 
-                    // The tree label changes before Commit. If Commit throws, the catch rolls
-                    // back, but the label still shows "OnLine".
-                    treeView1.SelectedNode.Text = $"{current_process}  - v{current_version}. OnLine";
-
                     SQLTransaction.Commit();
+                    // The process is marked online, in memory and in the tree, only once the build
+                    // is committed.
+                    current_status = "1";
+                    treeView1.SelectedNode.Text = $"{current_process}  - v{current_version}. OnLine";
                     sqlCnn.Close();
                     sqlCnn.Dispose();
                     WriteToLog("Build of process successful.");
@@ -1163,7 +1165,7 @@ namespace PD2015
                 {
                     string message = $"Error. {ex.Message}";
 
-                    SQLTransaction.Rollback();
+                    SQLTransaction?.Rollback();
                     sqlCnn.Close();
                     sqlCnn.Dispose();
                     WriteToLog($"Error. {ex.Message}");
@@ -1200,10 +1202,6 @@ namespace PD2015
                     // written so far.
                     if (!BuildMapTask(currentShape)) { return false; }
                 }
-                // current_status becomes "1" in memory before the transaction commits. If the
-                // caller then rolls back, memory says online while the database still says
-                // offline.
-                current_status = "1";
                 return true;
             }
             catch (Exception ex)
@@ -1964,7 +1962,7 @@ namespace PD2015
                 SQLGlobalCommand.Parameters.Clear();
 
                 // Template rows are added only when custom tracking is on and has events. The
-                // template command is prepared here but not executed in this method.
+                // template command runs inside GetInsertTrackingDefinitionTemplatesCommand.
                 if (trackingModel.CustomTrackingEnabled && trackingModel.CustomTrackingEvents.Count > 0)
                 {
                     SQLGlobalCommand.GetInsertTrackingDefinitionTemplatesCommand(trackingDefinitionId, trackingModel.CustomTrackingEvents);
@@ -2301,7 +2299,7 @@ namespace PD2015
         {
             try
             {
-                SqlConnection configConnection = new SqlConnection();
+                using SqlConnection configConnection = new SqlConnection();
                 configConnection.ConnectionString = db_DataConnStr;
                 configConnection.Open();
                 SqlCommand configCommand = new SqlCommand(sqlStatement, configConnection);
@@ -3293,7 +3291,7 @@ namespace PD2015
                     return true;
                 }
 
-                SqlConnection myConnection = new SqlConnection();
+                using SqlConnection myConnection = new SqlConnection();
                 SqlCommand myCommand = new SqlCommand();
                 myConnection.ConnectionString = db_DataConnStr;
                 myConnection.Open();

@@ -26,7 +26,7 @@ namespace PD2015.Models.DatabaseModel
 
             try
             {
-                SqlConnection connection = new SqlConnection(connectionString);
+                using SqlConnection connection = new SqlConnection(connectionString);
                 connection.Open();
                 SqlCommand command = new SqlCommand("SELECT [UserName], [DisplayName] FROM [dbo].[ATUser] WHERE [Type] = 1 ORDER BY [UserName]", connection);
                 using (SqlDataReader reader = command.ExecuteReader())
