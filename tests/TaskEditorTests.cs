@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
@@ -164,6 +165,37 @@ namespace PD2015.Tests
             Box<TextBox>(editor, emptied).Text = " ";
 
             Assert.False(model.Isvalid);
+        }
+
+        /// <summary>
+        /// A text value typed, then another type chosen and Text chosen again: the box still shows
+        /// the text, and the Rule and Set Data tabs store it.
+        /// </summary>
+        [Fact]
+        public void TextShownAgainAfterATypeChangeIsTheValueStored()
+        {
+            var rule = new RuleModel();
+            DataStore.Instance.CurrentModel = rule;
+            Control editor = ControlFactory.CreateRuleControl();
+            var type = Box<ComboBox>(editor, "cboxRuleType2");
+            type.SelectedItem = "Text";
+            Box<TextBox>(editor, "value2TextBox").Text = "Approved";
+            type.SelectedItem = "Work Item Attribute";
+            type.SelectedItem = "Text";
+            Assert.Equal("Approved", rule.SetRuleValue2);
+
+            var setData = new SetDataModel { Data = new List<SetDataModelRow>() };
+            DataStore.Instance.CurrentModel = setData;
+            editor = ControlFactory.CreateSetDataControl();
+            type = Box<ComboBox>(editor, "cboxDataTypeFrom");
+            type.SelectedItem = "Text";
+            Box<TextBox>(editor, "tbFromText").Text = "Approved";
+            type.SelectedItem = "Work Item Attribute";
+            type.SelectedItem = "Text";
+            Box<ComboBox>(editor, "cboxDataTypeTo").SelectedItem = "Work Item Attribute";
+            Box<ComboBox>(editor, "cboxNameTo").SelectedIndex = 0;
+            Box<Button>(editor, "btnSetDataAdd").PerformClick();
+            Assert.Equal("Approved", setData.Data.Single().FromTypeValue);
         }
     }
 }

@@ -105,6 +105,8 @@ namespace PD2015.Controls
 
                 if (cboxRuleType2.SelectedItem.ToString() == "Text")
                 {
+                    // The box keeps its text, so the stored value is the text it shows.
+                    _ruleModel.SetRuleValue2 = this.value2TextBox.Text;
                     this.value2TextBox.Visible = true;
                     this.cboxRuleVariable2.Visible = false;
                     return;

@@ -104,6 +104,8 @@ namespace PD2015.Controls
                 // list, so the two controls swap visibility.
                 if (cboxDataTypeFrom.SelectedItem.ToString().Equals("Text"))
                 {
+                    // The box keeps its text, so the source value is the text it shows.
+                    _rowToAdd.FromTypeValue = tbFromText.Text;
                     tbFromText.Visible = true;
                     cboxNameFrom.Visible = false;
                 }
