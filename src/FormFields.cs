@@ -37,11 +37,11 @@ namespace PD2015
         {
             foreach (var field in DataStore.CurrentProcessFields)
             {
-                // Holds the same instances as the DataStore list, so edits here change those
-                // objects directly. OriginalProcessFields gets value copies below so changes can
-                // still be detected against a fixed baseline.
-                LocalProcessFields.Add(field);
-                OriginalProcessFields.Add(new ProcessField
+                // The dialog edits value copies, so the DataStore's objects change only through OK
+                // or Apply. OriginalProcessFields holds those objects as a fixed baseline for
+                // detecting changes.
+                OriginalProcessFields.Add(field);
+                LocalProcessFields.Add(new ProcessField
                 {
                     Id = field.Id,
                     Index = field.Index,
@@ -142,9 +142,9 @@ namespace PD2015
             }
 
             // Sort by Index, then by Id to break ties, and then renumber from 1 so the grid and
-            // the list stay gap-free. For example, moving the field at 1 of 1,2,3 to position 3
-            // shifts the old 3 to 4 and sets the moved field to 3, giving 2,3,4, which is
-            // renumbered to 1,2,3.
+            // the list stay gap-free. For example, moving the field at 1 of 1,2,3 to position 2
+            // shifts the old 3 to 4 and sets the moved field to 3, after the old 2, giving
+            // 2,3,4, which is renumbered to 1,2,3.
             LocalProcessFields = LocalProcessFields
                         .OrderBy(field => field.Index)
                         .ThenBy(field => field.Id)
@@ -540,6 +540,11 @@ namespace PD2015
                 }
             }
 
+            // A selected field moved to a higher index leaves its own place first, so it goes after
+            // the field that holds that index now.
+            if (isFieldSelected && LocalProcessFields.Any(f => f.Id == CurrentProcessFieldData.Id && f.Index < newIndex))
+                newIndex++;
+
             // Normalize indexes, shifting existing fields at or after the new index
             var fieldsToShift = LocalProcessFields
                 .Where(field => field.Index >= newIndex)
@@ -615,11 +620,12 @@ namespace PD2015
         {
             DataStore.SetCurrentProcessFields(new List<ProcessField>(LocalProcessFields));
 
-            // Make a copy of the current process fields for future comparisons
+            // The applied fields become the baseline for future comparisons
             OriginalProcessFields.Clear();
-            // These are value copies, so later edits to LocalProcessFields do not move the
-            // baseline used by CheckForChanges.
-            OriginalProcessFields.AddRange(LocalProcessFields.Select(field => new ProcessField
+            OriginalProcessFields.AddRange(LocalProcessFields);
+            // The dialog goes on with value copies, so later edits reach neither the DataStore nor
+            // the baseline used by CheckForChanges.
+            LocalProcessFields = LocalProcessFields.Select(field => new ProcessField
             {
                 Id = field.Id,
                 Index = field.Index,
@@ -628,7 +634,7 @@ namespace PD2015
                 Type = field.Type,
                 InitialValue = field.InitialValue,
                 Display = field.Display
-            }));
+            }).ToList();
             
             // The just-applied state becomes the new baseline, so Ok and Apply turn off until the
             // next edit.
