@@ -419,6 +419,8 @@ namespace PD2015
             }
             else
             {
+                // No row is edited now, so the duplicate-name check must not skip the last one.
+                CurrentProcessFieldData.Id = 0;
                 FieldNameTextBox.Text = string.Empty;
                 FieldAliasTextBox.Text = string.Empty;
                 FieldInitialTextBox.Text = string.Empty;

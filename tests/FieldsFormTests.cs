@@ -71,5 +71,18 @@ namespace PD2015.Tests
             }
             Assert.Equal(new[] { "B", "A", "C" }, StoredNames());
         }
+
+        [Fact]
+        public void ANewFieldCannotTakeTheNameOfTheRowSelectedBefore()
+        {
+            using (var form = Open("A", "B"))
+            {
+                Select(form, 0);
+                Grid(form).ClearSelection();
+                Box<TextBox>(form, "FieldNameTextBox").Text = "A";
+                Box<TextBox>(form, "FieldAliasTextBox").Text = "Another A";
+                Assert.False(Box<Button>(form, "AddOrUpdateProcessFieldButton").Enabled);
+            }
+        }
     }
 }
