@@ -524,8 +524,8 @@ namespace PD2015
 
             if (fieldType == ProcessFieldsType.Option)
             {
-                // Option SQL is executed quietly before saving, and only a SqlException makes it
-                // count as invalid.
+                // Option SQL is executed quietly before saving. An error running it, or reading its
+                // first column as text, makes it count as invalid.
                 bool isValid = TestOptionInitialValueSql(suppressMessages: true);
                 if (!isValid)
                 {
@@ -695,7 +695,8 @@ namespace PD2015
                 }
                 return true;
             }
-            catch (SqlException ex)
+            // A first column that is not text, or holds a null, fails the string read.
+            catch (Exception ex) when (ex is SqlException || ex is InvalidCastException || ex is System.Data.SqlTypes.SqlNullValueException)
             {
                 if (!suppressMessages)
                 {

@@ -84,5 +84,20 @@ namespace PD2015.Tests
                 Assert.False(Box<Button>(form, "AddOrUpdateProcessFieldButton").Enabled);
             }
         }
+
+        [Fact]
+        public void AnOptionFieldWhoseQueryGivesNumbersIsNotAdded()
+        {
+            DataStore.Instance.SetCurrentProcessFields(new List<ProcessField>());
+            using (var form = Open())
+            {
+                Box<TextBox>(form, "FieldNameTextBox").Text = "Owner";
+                Box<TextBox>(form, "FieldAliasTextBox").Text = "Owner";
+                Box<ComboBox>(form, "FieldTypeComboBox").SelectedItem = ProcessFieldsType.Option;
+                Box<TextBox>(form, "FieldInitialTextBox").Text = "SELECT Id FROM ATUser";
+                Box<Button>(form, "AddOrUpdateProcessFieldButton").PerformClick();
+                Assert.Equal(0, Grid(form).Rows.Count);
+            }
+        }
     }
 }
