@@ -50,6 +50,11 @@ namespace PD2015.Controls
             this.NumPendTimeValue.Dock = System.Windows.Forms.DockStyle.Fill;
             this.NumPendTimeValue.Location = new System.Drawing.Point(79, 68);
             this.NumPendTimeValue.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.NumPendTimeValue.Maximum = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
             this.NumPendTimeValue.Name = "NumPendTimeValue";
             this.NumPendTimeValue.Size = new System.Drawing.Size(142, 26);
             this.NumPendTimeValue.TabIndex = 0;
