@@ -383,6 +383,9 @@ namespace PD2015
         {
             if (disposing && (components != null))
                 components.Dispose();
+            // The icon loaded by Image.FromFile keeps its file open until it is disposed.
+            if (disposing)
+                eventTypeIcon.Image?.Dispose();
             base.Dispose(disposing);
         }
 
