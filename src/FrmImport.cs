@@ -458,11 +458,19 @@ namespace PD2015
             });
         }
 
+        /// <summary>
+        /// The folder that holds a process's map and fields: root\name, root\group\name when the
+        /// root holds group folders, or the root itself when isProcessLevelDir is set.
+        /// </summary>
+        private string ProcessFolder(string processName, string processGroupName)
+        {
+            return importFile + "" + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName);
+        }
+
         private byte[] GetProcessMap(string processName, string processGroupName)
         {
-            // The path is root\name\name.vsdx, root\group\name\name.vsdx when the root holds group
-            // folders, or root\name.vsdx when isProcessLevelDir is set. A missing file throws.
-            string mapFile = importFile + "" + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName) + "\\" + processName + ".vsdx";
+            // The map is name.vsdx in the process folder. A missing file throws.
+            string mapFile = ProcessFolder(processName, processGroupName) + "\\" + processName + ".vsdx";
             using (FileStream fs = new FileStream(mapFile, FileMode.Open, FileAccess.Read))
             {
                 byte[] bytes = new byte[fs.Length];
@@ -476,7 +484,7 @@ namespace PD2015
         {
             // A missing, unreadable or empty fields.xml gives an empty list, so the process is
             // imported with no fields.
-            string xmlFile = importFile + "" + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName) + "\\fields.xml";
+            string xmlFile = ProcessFolder(processName, processGroupName) + "\\fields.xml";
             string fieldXml;
             try
             {
