@@ -205,8 +205,6 @@ namespace PD2015.Helpers
 
         internal static SetDataModel GetSetDataModelFromXml(this string serializedString)
         {
-            string setDataRows;
-            List<SetDataModelRow> list;
             if (!string.IsNullOrWhiteSpace(serializedString) && serializedString.Trim().StartsWith("{") && serializedString.Trim().EndsWith("}"))
             {
                 try
@@ -228,36 +226,26 @@ namespace PD2015.Helpers
             // Legacy rows are tagged SetDataRow1, SetDataRow2 and so on, starting at 1. Reading
             // stops at the first number that is missing or empty, so SetDataRow1, SetDataRow2 and
             // SetDataRow4 yield two rows.
-            setDataRows = GetXmlVal(serializedString, "SetDataRows");
-            list = new List<SetDataModelRow>();
+            var setDataRows = GetXmlVal(serializedString, "SetDataRows");
+            var list = new List<SetDataModelRow>();
             if (setDataRows != "")
             {
-                int num = 1;
-                string xmlVal = GetXmlVal(setDataRows, string.Format("SetDataRow{0}", new object[]
+                int rowNumber = 1;
+                string rowXml = GetXmlVal(setDataRows, string.Format("SetDataRow{0}", rowNumber));
+                while (rowXml != "")
                 {
-                    num
-                }));
-                while (xmlVal != "")
-                {
-                    string xmlVal2 = GetXmlVal(xmlVal, "ToType");
-                    string xmlVal3 = GetXmlVal(xmlVal, "Variable");
-                    string xmlVal4 = GetXmlVal(xmlVal, "FromType");
-                    string xmlVal5 = GetXmlVal(xmlVal, "Value");
                     // The Variable tag maps to ToTypeValue and the Value tag maps to
                     // FromTypeValue.
                     var item = new SetDataModelRow
                     {
-                        ToType = xmlVal2,
-                        ToTypeValue = xmlVal3,
-                        FromType = xmlVal4,
-                        FromTypeValue = xmlVal5
+                        ToType = GetXmlVal(rowXml, "ToType"),
+                        ToTypeValue = GetXmlVal(rowXml, "Variable"),
+                        FromType = GetXmlVal(rowXml, "FromType"),
+                        FromTypeValue = GetXmlVal(rowXml, "Value")
                     };
                     list.Add(item);
-                    num++;
-                    xmlVal = GetXmlVal(setDataRows, string.Format("SetDataRow{0}", new object[]
-                    {
-                        num
-                    }));
+                    rowNumber++;
+                    rowXml = GetXmlVal(setDataRows, string.Format("SetDataRow{0}", rowNumber));
                 }
             }
 
@@ -460,30 +448,25 @@ namespace PD2015.Helpers
         internal static List<FieldImportModel> GetFolderFieldsFromXml(string fieldXml, int processId)
         {
             List<FieldImportModel> list = new List<FieldImportModel>();
-            int num = 1;
-            string text = string.Format("Field{0}", (object)num);
-            string text2 = PD2015.FrmMain.GetXmlVal(fieldXml, text);
-            while (!string.IsNullOrEmpty(text2))
+            int fieldNumber = 1;
+            string fieldText = PD2015.FrmMain.GetXmlVal(fieldXml, string.Format("Field{0}", fieldNumber));
+            while (!string.IsNullOrEmpty(fieldText))
             {
-                bool flag = int.TryParse(XmlHelper.GetXmlVal(text2, "Index"), out var result);
-                bool flag2;
-                FieldImportType result2;
                 FieldImportModel item = new FieldImportModel
                 {
                     ProcessId = processId,
                     // Name and Default were escaped by SetFolderFieldsToXml, so they are unescaped here.
-                    Name = System.Net.WebUtility.HtmlDecode(XmlHelper.GetXmlVal(text2, "Name")),
-                    Index = (flag ? result : num),
-                    Default = System.Net.WebUtility.HtmlDecode(XmlHelper.GetXmlVal(text2, "Default")),
-                    Display = (bool.TryParse(PD2015.FrmMain.GetXmlVal(text2, "Display"), out flag2) && flag2),
-                    Type = (Enum.TryParse<FieldImportType>(PD2015.FrmMain.GetXmlVal(text2, "Type"), out result2)
-                        ? result2
+                    Name = System.Net.WebUtility.HtmlDecode(XmlHelper.GetXmlVal(fieldText, "Name")),
+                    Index = (int.TryParse(XmlHelper.GetXmlVal(fieldText, "Index"), out var index) ? index : fieldNumber),
+                    Default = System.Net.WebUtility.HtmlDecode(XmlHelper.GetXmlVal(fieldText, "Default")),
+                    Display = (bool.TryParse(PD2015.FrmMain.GetXmlVal(fieldText, "Display"), out var display) && display),
+                    Type = (Enum.TryParse<FieldImportType>(PD2015.FrmMain.GetXmlVal(fieldText, "Type"), out var type)
+                        ? type
                         : FieldImportType.String)
                 };
                 list.Add(item);
-                num++;
-                text = string.Format("Field{0}", (object)num);
-                text2 = PD2015.FrmMain.GetXmlVal(fieldXml, text);
+                fieldNumber++;
+                fieldText = PD2015.FrmMain.GetXmlVal(fieldXml, string.Format("Field{0}", fieldNumber));
             }
             return list;
         }
