@@ -87,7 +87,7 @@ namespace PD2015.Helpers
         {
             TaskShapeObject = shape;
 
-            EventName = SetEventName(TaskShapeObject);
+            EventName = GetEventName(TaskShapeObject);
             EventType = DefineEventType(EventName);
             CurrentModel = GetModel(EventType, TaskShapeObject);
         }
@@ -96,7 +96,7 @@ namespace PD2015.Helpers
             ConnectionString = connectionString;
         }
 
-        private string SetEventName(Shape taskShapeObject)
+        private string GetEventName(Shape taskShapeObject)
         {
             return taskShapeObject.Name;
         }
@@ -261,52 +261,40 @@ namespace PD2015.Helpers
             switch (EventType)
             {
                 case ATEventType.Queue:
-                    string queueString = JsonConvert.SerializeObject(CurrentModel as Queue, Formatting.Indented);
-                    TaskShapeObject.Data1 = queueString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as Queue, Formatting.Indented);
                     break;
                 case ATEventType.User:
-                    string userString = JsonConvert.SerializeObject(CurrentModel as InboxModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = userString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as InboxModel, Formatting.Indented);
                     break;
                 case ATEventType.Mail:
-                    string mailString = JsonConvert.SerializeObject(CurrentModel as MailModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = mailString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as MailModel, Formatting.Indented);
                     break;
                 case ATEventType.Code:
-                    string codeString = JsonConvert.SerializeObject(CurrentModel as CodeModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = codeString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as CodeModel, Formatting.Indented);
                     break;
                 case ATEventType.SetData:
-                    string setDataString = JsonConvert.SerializeObject(CurrentModel as SetDataModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = setDataString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as SetDataModel, Formatting.Indented);
                     break;
                 case ATEventType.Rule:
-                    string ruleString = JsonConvert.SerializeObject(CurrentModel as RuleModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = ruleString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as RuleModel, Formatting.Indented);
                     break;
                 case ATEventType.Timer:
-                    string timerString = JsonConvert.SerializeObject(CurrentModel as TimerModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = timerString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as TimerModel, Formatting.Indented);
                     break;
                 case ATEventType.SQL:
-                    string dbControlString = JsonConvert.SerializeObject(CurrentModel as DbControlModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = dbControlString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as DbControlModel, Formatting.Indented);
                     break;
                 case ATEventType.Export:
-                    string exportString = JsonConvert.SerializeObject(CurrentModel as ExportModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = exportString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as ExportModel, Formatting.Indented);
                     break;
                 case ATEventType.Convert:
-                    string convertString = JsonConvert.SerializeObject(CurrentModel as ConvertModel, Formatting.Indented);
-                    TaskShapeObject.Data1 = convertString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel as ConvertModel, Formatting.Indented);
                     break;
                 case ATEventType.Tracking: 
-                    string trackingString = JsonConvert.SerializeObject(CurrentModel);
-                    TaskShapeObject.Data1 = trackingString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel);
                     break;
                 default:
-                    string modelString = JsonConvert.SerializeObject(CurrentModel);
-                    TaskShapeObject.Data1 = modelString;
+                    TaskShapeObject.Data1 = JsonConvert.SerializeObject(CurrentModel);
                     break;
             }
         }
