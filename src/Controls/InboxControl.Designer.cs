@@ -27,7 +27,7 @@ namespace PD2015.Controls
             if (!string.IsNullOrEmpty(DataStore.ConnectionString))
             {
                 var systemVariablesTask = Task.Run(() => UserSystemVariable.GetAllATUserSystemVariables(DataStore.ConnectionString));
-                var usersTask = Task.Run<List<AtUser>>(() => AtUser.GetAllATUserSystemVariables(DataStore.ConnectionString));
+                var usersTask = Task.Run<List<AtUser>>(() => AtUser.GetAllATUsers(DataStore.ConnectionString));
 
                 Task.WhenAll(systemVariablesTask, usersTask).Wait();
 

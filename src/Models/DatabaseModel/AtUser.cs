@@ -20,7 +20,7 @@ namespace PD2015.Models.DatabaseModel
         /// Returns users of Type 1 sorted by UserName; on any error it shows a message box and
         /// returns what was read so far, possibly an empty list.
         /// </summary>
-        public static List<AtUser> GetAllATUserSystemVariables(string connectionString)
+        public static List<AtUser> GetAllATUsers(string connectionString)
         {
             List<AtUser> users = new List<AtUser>();
 
