@@ -174,8 +174,6 @@ namespace PD2015
                 // branch of the switch below.
                 FrmSave.returnSaveChoice = "";
                 string sqlText = "";
-                int myCount;
-                string myCntStr;
                 if (current_status == "1")// Process is online
                 {
                     SaveForm.Text = $"Save Online Process   {current_process} - v{current_version}";
@@ -203,14 +201,11 @@ namespace PD2015
                     {
                         sqlText =
                             $"SELECT WorkItemID from ATWorkItem where ProcessID = '{current_processId}'";
-                        DataSet rstwi = new DataSet();
-                        rstwi = PDRepository.LoadRecordSet(sqlText);
-                        myCount = rstwi.Tables[0].Rows.Count;
-                        myCntStr = myCount.ToString();
+                        DataSet workItemSet = PDRepository.LoadRecordSet(sqlText);
                         // The count is shown so the user knows how many work items the replace
                         // removes. Answering No returns true, so a build that called this save
                         // continues with the unchanged online process.
-                        if (MessageBox.Show($"There are {myCntStr} workItems that will be deleted.\n\rAre you sure you want to delete the process?", "Delete Process?", MessageBoxButtons.YesNo) !=
+                        if (MessageBox.Show($"There are {workItemSet.Tables[0].Rows.Count} workItems that will be deleted.\n\rAre you sure you want to delete the process?", "Delete Process?", MessageBoxButtons.YesNo) !=
                             DialogResult.Yes)
                         {
                             return true;
@@ -245,7 +240,6 @@ namespace PD2015
                 // The map is passed as a binary parameter; only the integer id is interpolated.
                 string myConString = $"Update ATProcessDefinition Set Map = @imageBytes Where ProcessId = {current_processId}";
                 using SqlConnection myConnection = new SqlConnection();
-                SqlCommand myCommand = new SqlCommand();
                 myConnection.ConnectionString = db_DataConnStr;
                 myConnection.Open();
                 SqlCommand myCommand2 = new SqlCommand(myConString, myConnection);
@@ -1240,7 +1234,7 @@ namespace PD2015
                     // One pass per outgoing target. For ordinary shapes validation allows only one
                     // target. Decision, Rule and Timer shapes can have several, and each produces
                     // its own event row keyed by the connector text.
-                    for (int i = 0, loopTo = outgoing.Length - 1; i <= loopTo; i++)
+                    for (int i = 0; i < outgoing.Length; i++)
                     {
                         Visio.Shape connectedShape = pageShapes.ItemFromID[outgoing[i]];
                         WriteToLog($"ConnectedShape text name: {connectedShape.Text}");
@@ -1484,7 +1478,7 @@ namespace PD2015
                               where EventName = @eventName and processId = @processId";
                     SQLGlobalCommand.CommandText = queText;
                     SQLGlobalCommand.Parameters.AddWithValue("@eventName", eventName);
-                    SQLGlobalCommand.Parameters.AddWithValue("@processId", Convert.ToInt32(current_processId));
+                    SQLGlobalCommand.Parameters.AddWithValue("@processId", current_processId);
                     // The (int) cast expects an int column. No matching event makes ExecuteScalar
                     // return null, the cast throws, and the build rolls back.
                     int eventId = (int)SQLGlobalCommand.ExecuteScalar();
@@ -1533,7 +1527,7 @@ namespace PD2015
                     string queText = @"Select EventID from ATEventDefinition where EventName = @eventName and processId = @processId";
                     SQLGlobalCommand.CommandText = queText;
                     SQLGlobalCommand.Parameters.AddWithValue("@eventName", eventName);
-                    SQLGlobalCommand.Parameters.AddWithValue("@processId", Convert.ToInt32(current_processId));
+                    SQLGlobalCommand.Parameters.AddWithValue("@processId", current_processId);
                     int eventId = (int)SQLGlobalCommand.ExecuteScalar();
                     SQLGlobalCommand.Parameters.Clear();
 
@@ -1767,7 +1761,7 @@ namespace PD2015
 
             try
             {
-                var chkText = $"Select count(1) from ATEventDefinition where EventName = @connectedTaskNameInDb and processId = {Convert.ToInt32(current_processId)}";
+                var chkText = $"Select count(1) from ATEventDefinition where EventName = @connectedTaskNameInDb and processId = {current_processId}";
                 SQLGlobalCommand.CommandText = chkText;
                 // This parameter stays on the shared command for the INSERT or SELECT that
                 // follows, which reuse @connectedTaskNameInDb. It is cleared only at the end of
@@ -1804,7 +1798,7 @@ namespace PD2015
                 else
                 {
                     nextEventID = 0;
-                    var queText = $"Select EventID from ATEventDefinition where EventName = @connectedTaskNameInDb and processId = {Convert.ToInt32(current_processId)}";
+                    var queText = $"Select EventID from ATEventDefinition where EventName = @connectedTaskNameInDb and processId = {current_processId}";
                     WriteToLog($"");
                     WriteToLog(queText);
                     SQLGlobalCommand.CommandText = queText;
@@ -1961,11 +1955,10 @@ namespace PD2015
                 int trackingDefinitionId = Convert.ToInt32(SQLGlobalCommand.ExecuteScalar());
                 SQLGlobalCommand.Parameters.Clear();
 
-                // Template rows are added only when custom tracking is on and has events. The
-                // template command runs inside GetInsertTrackingDefinitionTemplatesCommand.
+                // Template rows are added only when custom tracking is on and has events.
                 if (trackingModel.CustomTrackingEnabled && trackingModel.CustomTrackingEvents.Count > 0)
                 {
-                    SQLGlobalCommand.GetInsertTrackingDefinitionTemplatesCommand(trackingDefinitionId, trackingModel.CustomTrackingEvents);
+                    SQLGlobalCommand.InsertTrackingDefinitionTemplates(trackingDefinitionId, trackingModel.CustomTrackingEvents);
                 }
 
                 return true;
@@ -2379,10 +2372,9 @@ namespace PD2015
 
                 // Add process group to treeView1
                 String sqlText = "SELECT ProcessGroup, ProcessGroupID from ATProcessGroup where ProcessGroup <> 'Process Templates' order by ProcessGroup asc";
-                DataSet rstpg = new DataSet();
-                rstpg = PDRepository.LoadRecordSet(sqlText);
+                DataSet processGroupSet = PDRepository.LoadRecordSet(sqlText);
                 int pgCnt = 0;
-                foreach (DataRow row in rstpg.Tables[0].Rows)
+                foreach (DataRow row in processGroupSet.Tables[0].Rows)
                 {
                     string pgText = row[0].ToString();
                     treeView1.Nodes[0].Nodes.Add(pgText);// Add processgroup node
@@ -2390,17 +2382,16 @@ namespace PD2015
 
                     // Add processes of process group
                     String sqlText2 = "SELECT ProcessName, Status, ProcessVersion from ATProcessDefinition where ProcessGroupID = " + pgID + " order by ProcessName asc";
-                    DataSet rstpcs = new DataSet();
-                    rstpcs = PDRepository.LoadRecordSet(sqlText2);
+                    DataSet processSet = PDRepository.LoadRecordSet(sqlText2);
 
                     int pCnt = 0;
-                    foreach (DataRow row3 in rstpcs.Tables[0].Rows)
+                    foreach (DataRow processRow in processSet.Tables[0].Rows)
                     {
-                        string prcText = row3[0].ToString();
-                        string procVer = row3[2].ToString();
+                        string prcText = processRow[0].ToString();
+                        string procVer = processRow[2].ToString();
                         // Status "1" is online; the ". OnLine" suffix is what other tree code
                         // strips or splits on.
-                        if (row3[1].ToString() == "1")
+                        if (processRow[1].ToString() == "1")
                         {
                             prcText = $"{prcText}  - v{procVer}. OnLine";
                         }
@@ -2979,7 +2970,7 @@ namespace PD2015
                 var newProcID = ProcessRepository.CreateNewProcess(current_process, procTemp, procOn, procVer, processGroup, objId, data);
                 SaveFields(newProcID);
 
-                string newName = $"{current_process}  - v{procVer.ToString()}";
+                string newName = $"{current_process}  - v{procVer}";
                 TreeNode parentNode = selectedNode.Parent;
                 int selNodeIndex = selectedNode.Index;
 
@@ -3292,7 +3283,6 @@ namespace PD2015
                 }
 
                 using SqlConnection myConnection = new SqlConnection();
-                SqlCommand myCommand = new SqlCommand();
                 myConnection.ConnectionString = db_DataConnStr;
                 myConnection.Open();
                 var processId = int.Parse(GetRecordValue("Select ProcessId from ATProcessDefinition Where ProcessName = @processName and ProcessVersion = @version", "ProcessId", new Dictionary<string, string>
@@ -3301,11 +3291,9 @@ namespace PD2015
                     { "@version", versionToDelete }
                 }));
                 string sqlText = string.Format("SELECT WorkItemID from ATWorkItem where ProcessID = '{0}'", processId);
-                DataSet rstwi = new DataSet();
-                rstwi = PDRepository.LoadRecordSet(sqlText);
+                DataSet workItemSet = PDRepository.LoadRecordSet(sqlText);
 
-                string myCntStr = rstwi.Tables[0].Rows.Count.ToString();
-                if (MessageBox.Show($"There are {myCntStr} workItems that will be deleted.\n\rAre you sure you want to delete the process?", "Delete Process?", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                if (MessageBox.Show($"There are {workItemSet.Tables[0].Rows.Count} workItems that will be deleted.\n\rAre you sure you want to delete the process?", "Delete Process?", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
                     return true;
                 }

@@ -197,7 +197,7 @@ namespace PD2015.Helpers
         /// events give "(...@templateId0...), (...@templateId1...)"; an empty list produces "VALUES
         /// ;", which fails. The command must have an open connection.
         /// </summary>
-        internal static void GetInsertTrackingDefinitionTemplatesCommand(this SqlCommand command,
+        internal static void InsertTrackingDefinitionTemplates(this SqlCommand command,
             int trackingDefinitionId,
             System.Collections.Generic.List<Models.CustomTrackingEvent> customTrackingEvents)
         {
