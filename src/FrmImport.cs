@@ -20,7 +20,7 @@ namespace PD2015
         /// Root folder of the export. Every map and field path is built from it, so it must be set
         /// before the form loads.
         /// </summary>
-        public static string importFile = "";
+        public static string importFolder = "";
         private Enums.ProcessImportLevel importLevel;
         string formProcessGroupName = "";
         bool isProcessLevelDir = false;
@@ -45,7 +45,7 @@ namespace PD2015
             int lblcount = 0;
             var dirList = new List<string>();
 
-            dirList.AddRange(System.IO.Directory.GetDirectories(importFile));
+            dirList.AddRange(System.IO.Directory.GetDirectories(importFolder));
 
 
             // With no listed folders, the import root itself becomes the single group row.
@@ -53,13 +53,13 @@ namespace PD2015
             // map and field paths include a process subfolder.
             if (dirList.Count == 0)
             {
-                isProcessLevelDir = AllItemsAreProcesses(new List<string> { importFile }.ToArray());
-                dirList.Add(importFile);
+                isProcessLevelDir = AllItemsAreProcesses(new[] { importFolder });
+                dirList.Add(importFolder);
             }
             else
             {
                 // Otherwise the root folder name becomes the default group name.
-                formProcessGroupName = Path.GetFileName(importFile);
+                formProcessGroupName = Path.GetFileName(importFolder);
             }
 
             // The level is Process only when every listed folder name ends in " - v" followed by
@@ -73,16 +73,16 @@ namespace PD2015
                 {
                     // Takes the last path segment, so "C:\exp\Sales" gives "Sales".
                     string pgname = Path.GetFileName(directory);
-                    CheckBox processChk = new CheckBox();
-                    processChk.Text = pgname;
-                    processChk.Width = 999;
-                    processChk.Location = new Point(5, offset);
-                    listBox1.Controls.Add(processChk);
-                    listBox1.Items.Add(processChk);
+                    CheckBox groupChk = new CheckBox();
+                    groupChk.Text = pgname;
+                    groupChk.Width = 999;
+                    groupChk.Location = new Point(5, offset);
+                    listBox1.Controls.Add(groupChk);
+                    listBox1.Items.Add(groupChk);
 
                     // Only group rows get this handler, so a group's tick cascades to its
                     // processes.
-                    processChk.CheckedChanged += new EventHandler(this.CheckBox_CheckedChanged);
+                    groupChk.CheckedChanged += new EventHandler(this.CheckBox_CheckedChanged);
 
 
                     offset += 24;
@@ -464,7 +464,7 @@ namespace PD2015
         /// </summary>
         private string ProcessFolder(string processName, string processGroupName)
         {
-            return importFile + "" + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName);
+            return importFolder + (isProcessLevelDir ? "" : (importLevel == Enums.ProcessImportLevel.ProcessGroup ? "\\" + processGroupName : "") + "\\" + processName);
         }
 
         private byte[] GetProcessMap(string processName, string processGroupName)

@@ -2919,7 +2919,7 @@ namespace PD2015
 
                     savePath = folder.SelectedPath;
                     FrmImport frmImp = new FrmImport(importLevel, processGroup);
-                    FrmImport.importFile = savePath;
+                    FrmImport.importFolder = savePath;
                     frmImp.ShowDialog();
                 }
             }

@@ -208,7 +208,7 @@ namespace PD2015.Tests
             Assert.Equal(0, database.Scalar("Select count(1) From ATProcessDefinition"));
 
             // The export root holds group folders, each listed with its process folders.
-            FrmImport.importFile = exportFolder;
+            FrmImport.importFolder = exportFolder;
             using (var import = new FrmImport(ProcessImportLevel.ProcessGroup, null))
             {
                 import.Show();
@@ -231,7 +231,7 @@ namespace PD2015.Tests
             var shown = new List<string>();
             database.DialogActions.Enqueue(dialog => { shown.Add(dialog.Text); Click("Yes")(dialog); });
             database.DialogActions.Enqueue(dialog => shown.Add(dialog.Text));
-            FrmImport.importFile = groupFolder;
+            FrmImport.importFolder = groupFolder;
             using (var import = new FrmImport(ProcessImportLevel.Process, "Sales"))
             {
                 import.Show();
