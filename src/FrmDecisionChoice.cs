@@ -79,15 +79,15 @@ namespace PD2015
                     }
 
                     //Remove Decision output that are already there
-                    int[] glue = (int[])decisionShape.ConnectedShapes(VisConnectedShapesFlags.visConnectedShapesOutgoingNodes, "");
+                    int[] outgoingShapeIds = (int[])decisionShape.ConnectedShapes(VisConnectedShapesFlags.visConnectedShapesOutgoingNodes, "");
                     // Captions already used by other outgoing connectors are removed, so each
                     // button labels at most one branch. The connector being edited is skipped, so
                     // its own caption stays selectable.
-                    foreach (int connectedShape in glue)
+                    foreach (int outgoingShapeId in outgoingShapeIds)
                     {
-                        Shape outgoingShape = ss.get_ItemFromID(connectedShape);
-                        int[] sourceShape = (int[])decisionShape.GluedShapes(VisGluedShapesFlags.visGluedShapesOutgoing1D, "", outgoingShape);
-                        Shape gluedShape = ss.get_ItemFromID(sourceShape[0]);
+                        Shape outgoingShape = ss.get_ItemFromID(outgoingShapeId);
+                        int[] connectorIds = (int[])decisionShape.GluedShapes(VisGluedShapesFlags.visGluedShapesOutgoing1D, "", outgoingShape);
+                        Shape gluedShape = ss.get_ItemFromID(connectorIds[0]);
 
                         if (gluedShape.Name != shape.Name)
                             listBoxDecisionChoice.Items.Remove(gluedShape.Text);
