@@ -56,8 +56,7 @@ namespace PD2015.Repository
 
                     // SCOPE_IDENTITY returns a decimal, so it is turned into text and parsed as an
                     // int.
-                    int newProcessId = int.Parse(cmd.ExecuteScalar().ToString());
-                    return newProcessId;
+                    return int.Parse(cmd.ExecuteScalar().ToString());
                 }
             }                       
         }
@@ -286,10 +285,9 @@ namespace PD2015.Repository
 
                         //Delete ATRight records for guid's that exist in the ATFieldDefinition table for the process.
                         var sql = @"SELECT objectId from ATFieldDefinition where ProcessId = @processId";
-                        var dataSet = new DataSet();
                         Dictionary<string, object> parameters = new Dictionary<string, object>();
                         parameters.Add("@processId", processId.ToString());
-                        dataSet = PDRepository.LoadRecordSet(sql, parameters);
+                        var dataSet = PDRepository.LoadRecordSet(sql, parameters);
                         var fieldSchema = dataSet.Tables[0];
 
                         foreach (DataRow row in fieldSchema.Rows)
