@@ -2097,7 +2097,6 @@ namespace PD2015
         {
             try
             {
-                Visio.Application addEventApp = axDrawingControl1.Window.Application;
 
                 if (addedShape.Type != (short)Visio.VisShapeTypes.visTypeShape)
                 {
@@ -2108,8 +2107,7 @@ namespace PD2015
                         dText = dText.Substring(0, dText.IndexOf("."));
                     }
 
-                    string dStr = defaultTracking.Replace("Default Tracking", $"{dText} Tracking");
-                    addedShape.Data1 = dStr;
+                    addedShape.Data1 = defaultTracking.Replace("Default Tracking", $"{dText} Tracking");
                 }
             }
             catch (System.Exception ex)
@@ -2152,7 +2150,6 @@ namespace PD2015
                 {
                     return;
                 }
-                string decNameU = secondConnectShape.NameU;
 
                 FrmDecisionChoice.visioPage = axDrawingControl1.Document.Pages[1];
                 FrmDecisionChoice.shape = shape;

@@ -58,10 +58,6 @@ namespace Microsoft.Office.Interop.Visio
 
     public delegate void EWindow_MouseUpEventHandler(int Button, int KeyButtonState, double x, double y, ref bool CancelDefault);
 
-    public class Application
-    {
-    }
-
     public class Document
     {
         internal Document()
@@ -431,8 +427,6 @@ namespace Microsoft.Office.Interop.Visio
         }
 
         public Page PageAsObj => _control.Document.Pages[1];
-
-        public Application Application { get; } = new Application();
 
         internal bool OnMouseUp(int button, double x, double y)
         {
