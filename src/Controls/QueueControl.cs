@@ -1,3 +1,4 @@
+using PD2015.Constants;
 using PD2015.Models;
 using System;
 using System.Windows.Forms;
@@ -19,14 +20,14 @@ namespace PD2015.Controls
             QueueNameTextBox.Text = QueueData.DbName;
             SignableCheckBox.Checked = QueueData.Signable;
 
-            QueueNameTextBox.MaxLength = 32;
+            QueueNameTextBox.MaxLength = ShapeLimits.QueueNameMaxLength;
         }
 
         private void QueueNameTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (this.QueueNameTextBox.Text.Length > 32)
+            if (this.QueueNameTextBox.Text.Length > ShapeLimits.QueueNameMaxLength)
             {
-                this.QueueNameTextBox.Text = this.QueueNameTextBox.Text.Substring(0, 32);
+                this.QueueNameTextBox.Text = this.QueueNameTextBox.Text.Substring(0, ShapeLimits.QueueNameMaxLength);
                 this.QueueNameTextBox.SelectionStart = this.QueueNameTextBox.Text.Length;
             }
             QueueData.DbName = QueueNameTextBox.Text;
