@@ -37,9 +37,9 @@ namespace PD2015.Controls
             InitializeComponent();
             InternalTrackingEnabledCheckBox.Checked = trackingInfo.Enabled;
             InternalTrackingDescriptionTextBox.Text = trackingInfo.Description;
-            UserRichTextBox.MaxLength = 255;
-            ActionRichTextBox.MaxLength = 255;
-            InternalTrackingDescriptionTextBox.MaxLength = 255;
+            UserRichTextBox.MaxLength = ShapeLimits.TrackingLength;
+            ActionRichTextBox.MaxLength = ShapeLimits.TrackingLength;
+            InternalTrackingDescriptionTextBox.MaxLength = ShapeLimits.TrackingLength;
 
             // An empty User is filled with the default variable both in the box and in the model.
             // The model therefore never keeps an empty User, even though the placeholder colour
