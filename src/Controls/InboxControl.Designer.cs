@@ -1,254 +1,211 @@
 namespace PD2015.Controls
 {
-    using PD2015.Models;
-    using PD2015.Models.DatabaseModel;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Threading.Tasks;
-
-    public partial class InboxControl : System.Windows.Forms.UserControl
+    partial class InboxControl
     {
-        private List<AtUser> _users = new List<AtUser>();
+        /// <summary>
+        /// Holds designer-created components; stays null here, so Dispose only releases child
+        /// controls through the base call.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.ComboBox cbSystemVariable;
+        private System.Windows.Forms.RadioButton rbInboxAssignedUser;
+        private System.Windows.Forms.RadioButton rbInboxSysVariable;
+        private System.Windows.Forms.ComboBox cbInboxProcessFields;
+        private System.Windows.Forms.RadioButton rbInboxProcessFiled;
+        private System.Windows.Forms.Label lbInboxAssignementMethod;
+        private System.Windows.Forms.TextBox tbInboxAlias;
+        private System.Windows.Forms.Label InboxAliasLabel;
+        private System.Windows.Forms.TextBox tbInboxInboxName;
+        private System.Windows.Forms.Label InboxNameLabel;
+        private System.Windows.Forms.TextBox tbAssignedUser;
+        private System.Windows.Forms.RadioButton rbInboxNotAssigned;
 
-        private PD2015.Helpers.DataStore DataStore => PD2015.Helpers.DataStore.Instance;
-
-        public InboxModel InboxData { get; private set; }
-        private bool _isInitializing = true;
-
-        public InboxControl()
+        /// <summary>
+        /// Disposes the component container only when called from Dispose(), not from the
+        /// finalizer, before the base control cleanup.
+        /// </summary>
+        protected override void Dispose(bool disposing)
         {
-            InboxData = (InboxModel)DataStore.CurrentModel;
-            InitializeComponent();
-            _isInitializing = true;
-
-            List<UserSystemVariable> models = new List<UserSystemVariable>();
-            List<ProcessField> fields = new List<ProcessField>();
-
-            if (!string.IsNullOrEmpty(DataStore.ConnectionString))
+            if (disposing && (components != null))
             {
-                var systemVariablesTask = Task.Run(() => UserSystemVariable.GetAllATUserSystemVariables(DataStore.ConnectionString));
-                var usersTask = Task.Run<List<AtUser>>(() => AtUser.GetAllATUsers(DataStore.ConnectionString));
-
-                Task.WhenAll(systemVariablesTask, usersTask).Wait();
-
-                models = systemVariablesTask.Result;
-                fields = DataStore.CurrentProcessFields;
-                _users = usersTask.Result;
+                components.Dispose();
             }
-
-            SetupUi(
-                (InboxModel)DataStore.CurrentModel,
-                models,
-                fields,
-                _users);
-
-            _isInitializing = false;
+            base.Dispose(disposing);
         }
+        #region Component Designer generated code
 
-        private void SetupUi(InboxModel inboxModel, List<UserSystemVariable> userSystemVariables, List<ProcessField> processFields, List<AtUser> users)
+        /// <summary>
+        /// Wires all four radio buttons to one CheckedChanged handler, which branches on the
+        /// sender.
+        /// </summary>
+        private void InitializeComponent()
         {
-            tbInboxInboxName.MaxLength = 32;
-            tbInboxAlias.MaxLength = 32;
+            this.rbInboxAssignedUser = new System.Windows.Forms.RadioButton();
+            this.cbSystemVariable = new System.Windows.Forms.ComboBox();
+            this.rbInboxSysVariable = new System.Windows.Forms.RadioButton();
+            this.cbInboxProcessFields = new System.Windows.Forms.ComboBox();
+            this.rbInboxProcessFiled = new System.Windows.Forms.RadioButton();
+            this.lbInboxAssignementMethod = new System.Windows.Forms.Label();
+            this.tbInboxAlias = new System.Windows.Forms.TextBox();
+            this.InboxAliasLabel = new System.Windows.Forms.Label();
+            this.tbInboxInboxName = new System.Windows.Forms.TextBox();
+            this.InboxNameLabel = new System.Windows.Forms.Label();
+            this.tbAssignedUser = new System.Windows.Forms.TextBox();
+            this.rbInboxNotAssigned = new System.Windows.Forms.RadioButton();
+            this.SuspendLayout();
+            // 
+            // rbInboxAssignedUser
+            // 
+            this.rbInboxAssignedUser.AutoSize = true;
+            this.rbInboxAssignedUser.Location = new System.Drawing.Point(13, 213);
+            this.rbInboxAssignedUser.Margin = new System.Windows.Forms.Padding(1);
+            this.rbInboxAssignedUser.Name = "rbInboxAssignedUser";
+            this.rbInboxAssignedUser.Size = new System.Drawing.Size(100, 20);
+            this.rbInboxAssignedUser.TabIndex = 31;
+            this.rbInboxAssignedUser.TabStop = true;
+            this.rbInboxAssignedUser.Text = "Assigned User";
+            this.rbInboxAssignedUser.UseVisualStyleBackColor = true;
+            this.rbInboxAssignedUser.CheckedChanged += new System.EventHandler(this.AssignmentTypeRadioButton_CheckedChanged);
+            // 
+            // cbSystemVariable
+            // 
+            this.cbSystemVariable.FormattingEnabled = true;
+            this.cbSystemVariable.Location = new System.Drawing.Point(13, 192);
+            this.cbSystemVariable.Margin = new System.Windows.Forms.Padding(1);
+            this.cbSystemVariable.Name = "cbSystemVariable";
+            this.cbSystemVariable.Size = new System.Drawing.Size(162, 21);
+            this.cbSystemVariable.TabIndex = 30;
+            this.cbSystemVariable.SelectedIndexChanged += new System.EventHandler(this.cbSystemVariable_SelectedIndexChanged);
+            // 
+            // rbInboxSysVariable
+            // 
+            this.rbInboxSysVariable.AutoSize = true;
+            this.rbInboxSysVariable.Location = new System.Drawing.Point(13, 174);
+            this.rbInboxSysVariable.Margin = new System.Windows.Forms.Padding(1);
+            this.rbInboxSysVariable.Name = "rbInboxSysVariable";
+            this.rbInboxSysVariable.Size = new System.Drawing.Size(107, 20);
+            this.rbInboxSysVariable.TabIndex = 29;
+            this.rbInboxSysVariable.TabStop = true;
+            this.rbInboxSysVariable.Text = "System Variable";
+            this.rbInboxSysVariable.UseVisualStyleBackColor = true;
+            this.rbInboxSysVariable.CheckedChanged += new System.EventHandler(this.AssignmentTypeRadioButton_CheckedChanged);
+            // 
+            // cbInboxProcessFields
+            // 
+            this.cbInboxProcessFields.FormattingEnabled = true;
+            this.cbInboxProcessFields.Location = new System.Drawing.Point(13, 153);
+            this.cbInboxProcessFields.Margin = new System.Windows.Forms.Padding(1);
+            this.cbInboxProcessFields.Name = "cbInboxProcessFields";
+            this.cbInboxProcessFields.Size = new System.Drawing.Size(162, 21);
+            this.cbInboxProcessFields.TabIndex = 28;
+            this.cbInboxProcessFields.SelectedIndexChanged += new System.EventHandler(this.inboxProcessFields_SelectedIndexChanged);
+            // 
+            // rbInboxProcessFiled
+            // 
+            this.rbInboxProcessFiled.AutoSize = true;
+            this.rbInboxProcessFiled.Location = new System.Drawing.Point(13, 135);
+            this.rbInboxProcessFiled.Margin = new System.Windows.Forms.Padding(1);
+            this.rbInboxProcessFiled.Name = "rbInboxProcessFiled";
+            this.rbInboxProcessFiled.Size = new System.Drawing.Size(95, 20);
+            this.rbInboxProcessFiled.TabIndex = 27;
+            this.rbInboxProcessFiled.TabStop = true;
+            this.rbInboxProcessFiled.Text = "Process Field";
+            this.rbInboxProcessFiled.UseVisualStyleBackColor = true;
+            this.rbInboxProcessFiled.CheckedChanged += new System.EventHandler(this.AssignmentTypeRadioButton_CheckedChanged);
+            // 
+            // lbInboxAssignementMethod
+            // 
+            this.lbInboxAssignementMethod.AutoSize = true;
+            this.lbInboxAssignementMethod.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbInboxAssignementMethod.Location = new System.Drawing.Point(63, 98);
+            this.lbInboxAssignementMethod.Name = "lbInboxAssignementMethod";
+            this.lbInboxAssignementMethod.Size = new System.Drawing.Size(249, 25);
+            this.lbInboxAssignementMethod.TabIndex = 26;
+            this.lbInboxAssignementMethod.Text = "Inbox Assignement method";
+            this.lbInboxAssignementMethod.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // tbInboxAlias
+            // 
+            this.tbInboxAlias.Location = new System.Drawing.Point(14, 77);
+            this.tbInboxAlias.Name = "tbInboxAlias";
+            this.tbInboxAlias.Size = new System.Drawing.Size(239, 20);
+            this.tbInboxAlias.TabIndex = 25;
+            this.tbInboxAlias.TextChanged += new System.EventHandler(this.tbInboxAlias_TextChanged);
+            // 
+            // InboxAliasLabel
+            // 
+            this.InboxAliasLabel.AutoSize = true;
+            this.InboxAliasLabel.Location = new System.Drawing.Point(14, 60);
+            this.InboxAliasLabel.Name = "InboxAliasLabel";
+            this.InboxAliasLabel.Size = new System.Drawing.Size(58, 13);
+            this.InboxAliasLabel.TabIndex = 24;
+            this.InboxAliasLabel.Text = "Inbox Alias";
+            // 
+            // tbInboxInboxName
+            // 
+            this.tbInboxInboxName.Location = new System.Drawing.Point(14, 38);
+            this.tbInboxInboxName.Name = "tbInboxInboxName";
+            this.tbInboxInboxName.Size = new System.Drawing.Size(239, 20);
+            this.tbInboxInboxName.TabIndex = 22;
+            this.tbInboxInboxName.TextChanged += new System.EventHandler(this.tbInboxInboxName_TextChanged);
+            // 
+            // InboxNameLabel
+            // 
+            this.InboxNameLabel.AutoSize = true;
+            this.InboxNameLabel.Location = new System.Drawing.Point(14, 21);
+            this.InboxNameLabel.Name = "InboxNameLabel";
+            this.InboxNameLabel.Size = new System.Drawing.Size(64, 13);
+            this.InboxNameLabel.TabIndex = 21;
+            this.InboxNameLabel.Text = "Inbox Name";
+            // 
+            // tbAssignedUser
+            // 
+            this.tbAssignedUser.Location = new System.Drawing.Point(13, 231);
+            this.tbAssignedUser.Margin = new System.Windows.Forms.Padding(1);
+            this.tbAssignedUser.Name = "tbAssignedUser";
+            this.tbAssignedUser.Size = new System.Drawing.Size(162, 20);
+            this.tbAssignedUser.TabIndex = 32;
+            this.tbAssignedUser.TextChanged += new System.EventHandler(this.tbAssignedUser_TextChanged);
+            // 
+            // rbInboxNotAssigned
+            // 
+            this.rbInboxNotAssigned.AutoSize = true;
+            this.rbInboxNotAssigned.Location = new System.Drawing.Point(13, 116);
+            this.rbInboxNotAssigned.Margin = new System.Windows.Forms.Padding(1);
+            this.rbInboxNotAssigned.Name = "rbInboxNotAssigned";
+            this.rbInboxNotAssigned.Size = new System.Drawing.Size(95, 20);
+            this.rbInboxNotAssigned.TabIndex = 33;
+            this.rbInboxNotAssigned.TabStop = true;
+            this.rbInboxNotAssigned.Text = "Not Assigned";
+            this.rbInboxNotAssigned.UseVisualStyleBackColor = true;
+            this.rbInboxNotAssigned.CheckedChanged += new System.EventHandler(this.AssignmentTypeRadioButton_CheckedChanged);
+            // 
+            // InboxControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.rbInboxNotAssigned);
+            this.Controls.Add(this.tbAssignedUser);
+            this.Controls.Add(this.rbInboxAssignedUser);
+            this.Controls.Add(this.cbSystemVariable);
+            this.Controls.Add(this.rbInboxSysVariable);
+            this.Controls.Add(this.cbInboxProcessFields);
+            this.Controls.Add(this.rbInboxProcessFiled);
+            this.Controls.Add(this.lbInboxAssignementMethod);
+            this.Controls.Add(this.tbInboxAlias);
+            this.Controls.Add(this.InboxAliasLabel);
 
-            tbInboxInboxName.Text = inboxModel.InboxName;
-            tbInboxAlias.Text = inboxModel.InboxAlias;
+            this.Controls.Add(this.tbInboxInboxName);
+            this.Controls.Add(this.InboxNameLabel);
 
-            cbInboxProcessFields.Items.Clear();
-            foreach (var field in processFields)
-            {
-                cbInboxProcessFields.Items.Add(field);
-            }
+            this.Margin = new System.Windows.Forms.Padding(1);
+            this.Name = "InboxControl";
+            this.Size = new System.Drawing.Size(287, 298);
+            this.ResumeLayout(false);
+            this.PerformLayout();
 
-            cbSystemVariable.Items.Clear();
-            foreach (var v in userSystemVariables)
-            {
-                cbSystemVariable.Items.Add(v);
-            }
-
-            tbAssignedUser.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-            tbAssignedUser.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-
-            var customDataSource = new System.Windows.Forms.AutoCompleteStringCollection();
-            customDataSource.AddRange(users.Select(user => user.DisplayName).ToArray());
-            tbAssignedUser.AutoCompleteCustomSource = customDataSource;
-
-
-            SetRadioButtonsFromAssignmentType();
-
-            SelectComboboxValueBasedOnAssignment(inboxModel, processFields, userSystemVariables, users);
-
-            UpdateControlsEnabledState();
-            UpdateSaveButtonState();
         }
+        #endregion
 
-        private void SetRadioButtonsFromAssignmentType()
-        {
-            rbInboxNotAssigned.Checked = InboxData.AssignmentType == PD2015.Enums.AssignmentType.NoneSelected;
-            rbInboxProcessFiled.Checked = InboxData.AssignmentType == PD2015.Enums.AssignmentType.FolderField;
-            rbInboxSysVariable.Checked = InboxData.AssignmentType == PD2015.Enums.AssignmentType.SystemVariable;
-            rbInboxAssignedUser.Checked = InboxData.AssignmentType == PD2015.Enums.AssignmentType.AssignedName;
-        }
-
-        private void SelectComboboxValueBasedOnAssignment(InboxModel model, List<ProcessField> processFields, List<UserSystemVariable> variables, List<AtUser> users)
-        {
-            if (string.IsNullOrEmpty(model.AssignmentValue))
-            {
-                return;
-            }
-
-            switch (model.AssignmentType)
-            {
-                case PD2015.Enums.AssignmentType.FolderField:
-                    var processField = processFields.Find(f => f.Name == model.AssignmentValue);
-                    if (processField != null)
-                    {
-                        cbInboxProcessFields.SelectedItem = processField;
-                    }
-                    break;
-                case PD2015.Enums.AssignmentType.SystemVariable:
-                    if (int.TryParse(model.AssignmentValue, out int varId))
-                    {
-                        var systemVariable = variables.Find(v => v.Id == varId);
-                        if (systemVariable != null)
-                        {
-                            cbSystemVariable.SelectedItem = systemVariable;
-                        }
-                    }
-                    break;
-                case PD2015.Enums.AssignmentType.AssignedName:
-                    var user = users.Find(u => u.UserName == model.AssignmentValue);
-                    if (user != null)
-                    {
-                        tbAssignedUser.Text = user.DisplayName;
-                    }
-                    break;
-                default:
-                    break;
-            }
-        }
-
-        private void UpdateControlsEnabledState()
-        {
-            cbInboxProcessFields.Enabled = InboxData.AssignmentType == PD2015.Enums.AssignmentType.FolderField;
-            cbSystemVariable.Enabled = InboxData.AssignmentType == PD2015.Enums.AssignmentType.SystemVariable;
-            tbAssignedUser.Enabled = InboxData.AssignmentType == PD2015.Enums.AssignmentType.AssignedName;
-        }
-
-        private void UpdateSaveButtonState()
-        {
-            bool isValid = !(InboxData.AssignmentType != PD2015.Enums.AssignmentType.NoneSelected && string.IsNullOrEmpty(InboxData.AssignmentValue));
-            InboxData.Isvalid = isValid;
-        }
-
-        private void UpdateDataStoreModel()
-        {
-            DataStore.CurrentModel = InboxData;
-        }
-
-        private void tbInboxInboxName_TextChanged(object sender, System.EventArgs e)
-        {
-            if (tbInboxInboxName.Text.Length > 32)
-            {
-                tbInboxInboxName.Text = tbInboxInboxName.Text.Substring(0, 32);
-                tbInboxInboxName.SelectionStart = tbInboxInboxName.Text.Length;
-            }
-
-            InboxData.InboxName = tbInboxInboxName.Text;
-        }
-
-        private void tbInboxAlias_TextChanged(object sender, System.EventArgs e)
-        {
-            if (tbInboxAlias.Text.Length > 32)
-            {
-                tbInboxAlias.Text = tbInboxAlias.Text.Substring(0, 32);
-                tbInboxAlias.SelectionStart = tbInboxAlias.Text.Length;
-            }
-
-            InboxData.InboxAlias = tbInboxAlias.Text;
-        }
-
-        private void AssignmentTypeRadioButton_CheckedChanged(object sender, System.EventArgs e)
-        {
-            var radioButton = sender as System.Windows.Forms.RadioButton;
-            if (radioButton != null && radioButton.Checked)
-            {
-                var prevType = InboxData.AssignmentType;
-
-                if (radioButton == rbInboxProcessFiled)
-                {
-                    InboxData.AssignmentType = PD2015.Enums.AssignmentType.FolderField;
-                }
-                else if (radioButton == rbInboxSysVariable)
-                {
-                    InboxData.AssignmentType = PD2015.Enums.AssignmentType.SystemVariable;
-                }
-                else if (radioButton == rbInboxAssignedUser)
-                {
-                    InboxData.AssignmentType = PD2015.Enums.AssignmentType.AssignedName;
-                }
-                else if (radioButton == rbInboxNotAssigned)
-                {
-                    InboxData.AssignmentType = PD2015.Enums.AssignmentType.NoneSelected;
-                }
-
-                if (!_isInitializing && prevType != InboxData.AssignmentType)
-                {
-                    InboxData.AssignmentValue = string.Empty;
-                    cbInboxProcessFields.SelectedIndex = -1;
-                    cbSystemVariable.SelectedIndex = -1;
-                    tbAssignedUser.Text = string.Empty;
-                }
-
-                UpdateDataStoreModel();
-            }
-
-            UpdateControlsEnabledState();
-            UpdateSaveButtonState();
-        }
-
-        private void inboxProcessFields_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            if (cbInboxProcessFields.SelectedItem != null)
-            {
-                var selectedField = (ProcessField)cbInboxProcessFields.SelectedItem;
-                InboxData.AssignmentValue = selectedField.Name;
-                UpdateSaveButtonState();
-                UpdateDataStoreModel();
-            }
-        }
-
-        private void cbSystemVariable_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            if (cbSystemVariable.SelectedItem != null)
-            {
-                var selectedVariable = (UserSystemVariable)cbSystemVariable.SelectedItem;
-                InboxData.AssignmentValue = selectedVariable.Id.ToString();
-                UpdateSaveButtonState();
-                UpdateDataStoreModel();
-            }
-        }
-
-        private void tbAssignedUser_TextChanged(object sender, System.EventArgs e)
-        {
-            if (!string.IsNullOrEmpty(tbAssignedUser.Text))
-            {
-                var selectedUser = _users.FirstOrDefault(u => u.DisplayName == tbAssignedUser.Text);
-                if (selectedUser != null)
-                {
-                    InboxData.AssignmentValue = selectedUser.UserName;
-                }
-                else
-                {
-                    InboxData.AssignmentValue = string.Empty;
-                }
-            }
-            else
-            {
-                InboxData.AssignmentValue = string.Empty;
-            }
-
-            UpdateSaveButtonState();
-            UpdateDataStoreModel();
-        }
     }
 }
