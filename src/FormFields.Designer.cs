@@ -8,7 +8,7 @@ namespace PD2015
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.DateTimePicker FieldInitialDateTimePicker;
         private Controls.TrimmedNumericUpDown FieldInitialValueNumericUpDown;
-        private System.Windows.Forms.DataGridView ButtonDataGridView;
+        private System.Windows.Forms.DataGridView FieldsDataGridView;
         private System.Windows.Forms.Button AddOrUpdateProcessFieldButton;
         private System.Windows.Forms.TextBox FieldInitialTextBox;
         private System.Windows.Forms.TextBox FieldNameTextBox;
@@ -61,7 +61,7 @@ namespace PD2015
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.ButtonDataGridView = new System.Windows.Forms.DataGridView();
+            this.FieldsDataGridView = new System.Windows.Forms.DataGridView();
             this.AddOrUpdateProcessFieldButton = new System.Windows.Forms.Button();
             this.DeleteProcessFieldButton = new System.Windows.Forms.Button();
             this.FieldTypeComboBox = new System.Windows.Forms.ComboBox();
@@ -90,7 +90,7 @@ namespace PD2015
             this.HelpLinkLabel = new System.Windows.Forms.LinkLabel();
             this.FieldInitialDateTimePicker = new System.Windows.Forms.DateTimePicker();
             this.FieldInitialValueNumericUpDown = new PD2015.Controls.TrimmedNumericUpDown();
-            ((System.ComponentModel.ISupportInitialize)(this.ButtonDataGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FieldsDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IndexNumericUpDown)).BeginInit();
             this.MainTableLayoutPanel.SuspendLayout();
             this.FiueldsGroupBox1.SuspendLayout();
@@ -101,10 +101,10 @@ namespace PD2015
             ((System.ComponentModel.ISupportInitialize)(this.FieldInitialValueNumericUpDown)).BeginInit();
             this.SuspendLayout();
             // 
-            // ButtonDataGridView
+            // FieldsDataGridView
             // 
-            this.ButtonDataGridView.AllowUserToAddRows = false;
-            this.ButtonDataGridView.AllowUserToDeleteRows = false;
+            this.FieldsDataGridView.AllowUserToAddRows = false;
+            this.FieldsDataGridView.AllowUserToDeleteRows = false;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle5.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -112,8 +112,8 @@ namespace PD2015
             dataGridViewCellStyle5.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.ButtonDataGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle5;
-            this.ButtonDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.FieldsDataGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle5;
+            this.FieldsDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle6.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -121,13 +121,13 @@ namespace PD2015
             dataGridViewCellStyle6.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.ButtonDataGridView.DefaultCellStyle = dataGridViewCellStyle6;
-            this.ButtonDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ButtonDataGridView.Location = new System.Drawing.Point(4, 164);
-            this.ButtonDataGridView.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.ButtonDataGridView.MultiSelect = false;
-            this.ButtonDataGridView.Name = "ButtonDataGridView";
-            this.ButtonDataGridView.ReadOnly = true;
+            this.FieldsDataGridView.DefaultCellStyle = dataGridViewCellStyle6;
+            this.FieldsDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.FieldsDataGridView.Location = new System.Drawing.Point(4, 164);
+            this.FieldsDataGridView.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.FieldsDataGridView.MultiSelect = false;
+            this.FieldsDataGridView.Name = "FieldsDataGridView";
+            this.FieldsDataGridView.ReadOnly = true;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -135,11 +135,11 @@ namespace PD2015
             dataGridViewCellStyle7.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle7.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.ButtonDataGridView.RowHeadersDefaultCellStyle = dataGridViewCellStyle7;
-            this.ButtonDataGridView.RowHeadersWidth = 62;
-            this.ButtonDataGridView.Size = new System.Drawing.Size(669, 494);
-            this.ButtonDataGridView.TabIndex = 0;
-            this.ButtonDataGridView.SelectionChanged += new System.EventHandler(this.ButtonDataGridView_SelectionChanged);
+            this.FieldsDataGridView.RowHeadersDefaultCellStyle = dataGridViewCellStyle7;
+            this.FieldsDataGridView.RowHeadersWidth = 62;
+            this.FieldsDataGridView.Size = new System.Drawing.Size(669, 494);
+            this.FieldsDataGridView.TabIndex = 0;
+            this.FieldsDataGridView.SelectionChanged += new System.EventHandler(this.FieldsDataGridView_SelectionChanged);
             // 
             // AddOrUpdateProcessFieldButton
             // 
@@ -332,7 +332,7 @@ namespace PD2015
             this.FieldTableLayoutPanel1.ColumnCount = 1;
             this.FieldTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.FieldTableLayoutPanel1.Controls.Add(this.FieldButtonTableLayoutPanel, 0, 1);
-            this.FieldTableLayoutPanel1.Controls.Add(this.ButtonDataGridView, 0, 2);
+            this.FieldTableLayoutPanel1.Controls.Add(this.FieldsDataGridView, 0, 2);
             this.FieldTableLayoutPanel1.Controls.Add(this.FieldEditTableLayoutPanel, 0, 0);
             this.FieldTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FieldTableLayoutPanel1.Location = new System.Drawing.Point(3, 16);
@@ -536,7 +536,7 @@ namespace PD2015
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "FormFields";
-            ((System.ComponentModel.ISupportInitialize)(this.ButtonDataGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FieldsDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.IndexNumericUpDown)).EndInit();
             this.MainTableLayoutPanel.ResumeLayout(false);
             this.FiueldsGroupBox1.ResumeLayout(false);

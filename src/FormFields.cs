@@ -58,7 +58,7 @@ namespace PD2015
             // Populate the dropdown with enum values
             FieldTypeComboBox.DataSource = Enum.GetValues(typeof(ProcessFieldsType));
 
-            PopulateButtonDataGridView();
+            PopulateFieldsDataGridView();
 
             // The index range is 1 to Count + 1. Defaulting to Count + 1 appends a new field at
             // the end.
@@ -127,18 +127,18 @@ namespace PD2015
         }
 
 
-        private void PopulateButtonDataGridView()
+        private void PopulateFieldsDataGridView()
         {
-            ButtonDataGridView.Rows.Clear();
+            FieldsDataGridView.Rows.Clear();
 
-            if (ButtonDataGridView.Columns.Count == 0)
+            if (FieldsDataGridView.Columns.Count == 0)
             {
-                ButtonDataGridView.Columns.Add("Index", "Index");
-                ButtonDataGridView.Columns.Add("FieldName", "Field Name");
-                ButtonDataGridView.Columns.Add("FieldAlias", "Field Alias");
-                ButtonDataGridView.Columns.Add("DataType", "Data Type");
-                ButtonDataGridView.Columns.Add("InitialValue", "Initial Value");
-                ButtonDataGridView.Columns.Add("Display", "Display");
+                FieldsDataGridView.Columns.Add("Index", "Index");
+                FieldsDataGridView.Columns.Add("FieldName", "Field Name");
+                FieldsDataGridView.Columns.Add("FieldAlias", "Field Alias");
+                FieldsDataGridView.Columns.Add("DataType", "Data Type");
+                FieldsDataGridView.Columns.Add("InitialValue", "Initial Value");
+                FieldsDataGridView.Columns.Add("Display", "Display");
             }
 
             // Sort by Index, then by Id to break ties, and then renumber from 1 so the grid and
@@ -156,7 +156,7 @@ namespace PD2015
             {
                 processField.Index = sequentialIndex;
 
-                ButtonDataGridView.Rows.Add(
+                FieldsDataGridView.Rows.Add(
                     processField.Index,
                     processField.Name,
                     processField.Alias,
@@ -350,10 +350,10 @@ namespace PD2015
         }
 
 
-        private void ButtonDataGridView_SelectionChanged(object sender, EventArgs e)
+        private void FieldsDataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            bool hasSelection = ButtonDataGridView.SelectedRows.Count == 1 && ButtonDataGridView.SelectedRows[0].Index >= 0 &&
-                                !ButtonDataGridView.SelectedRows[0].IsNewRow;
+            bool hasSelection = FieldsDataGridView.SelectedRows.Count == 1 && FieldsDataGridView.SelectedRows[0].Index >= 0 &&
+                                !FieldsDataGridView.SelectedRows[0].IsNewRow;
 
             if (hasSelection)
             {
@@ -365,9 +365,9 @@ namespace PD2015
                 IndexNumericUpDown.Maximum = LocalProcessFields.Count;
 
                 // Load the data from the selected row
-                var selectedRow = ButtonDataGridView.SelectedRows[0];
+                var selectedRow = FieldsDataGridView.SelectedRows[0];
 
-                // Grid rows are written in Index order by PopulateButtonDataGridView, so row
+                // Grid rows are written in Index order by PopulateFieldsDataGridView, so row
                 // position + 1 equals the field's Index. The name is also matched so the right Id
                 // is picked. If nothing matches, Id becomes 0.
                 CurrentProcessFieldData.Id = LocalProcessFields.FirstOrDefault(f => f.Index == selectedRow.Index + 1 &&
@@ -470,9 +470,9 @@ namespace PD2015
 
         private void DeleteProcessFieldButton_Click(object sender, EventArgs e)
         {
-            if (ButtonDataGridView.SelectedRows.Count == 1)
+            if (FieldsDataGridView.SelectedRows.Count == 1)
             {
-                var selectedRow = ButtonDataGridView.SelectedRows[0];
+                var selectedRow = FieldsDataGridView.SelectedRows[0];
                 string selectedName = selectedRow.Cells["FieldName"].Value?.ToString();
 
                 // If parsing fails, selectedIndex stays 0. No field has Index 0, so nothing is
@@ -494,7 +494,7 @@ namespace PD2015
                         field.Index = sequentialIndex++;
                     }
 
-                    PopulateButtonDataGridView();
+                    PopulateFieldsDataGridView();
                     // Runs after the repopulate so the next-index default counts the reduced list.
                     ResetInputsAndCurrentModel();
 
@@ -596,7 +596,7 @@ namespace PD2015
             ResetInputsAndCurrentModel();
             // Repopulating renumbers indices, so CheckForChanges afterwards compares the final
             // positions.
-            PopulateButtonDataGridView();
+            PopulateFieldsDataGridView();
 
             IndexNumericUpDown.Maximum = LocalProcessFields.Count + 1;
             IndexNumericUpDown.Value = IndexNumericUpDown.Maximum;

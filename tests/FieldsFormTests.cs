@@ -32,7 +32,7 @@ namespace PD2015.Tests
             return form;
         }
 
-        private static DataGridView Grid(FormFields form) => Box<DataGridView>(form, "ButtonDataGridView");
+        private static DataGridView Grid(FormFields form) => Box<DataGridView>(form, "FieldsDataGridView");
 
         private static void Select(FormFields form, int row)
         {
