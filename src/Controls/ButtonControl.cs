@@ -118,7 +118,7 @@ namespace PD2015.Controls
         /// Event handler for current cell changes
         /// Updates data store when the current cell changes
         /// </summary>
-        private void ButtonDataGridView_CellValueChanged(object sender, EventArgs e)
+        private void ButtonDataGridView_CurrentCellChanged(object sender, EventArgs e)
         {
             // This handler is wired to CurrentCellChanged, so it saves on every move between
             // cells, not only when a value changes.
@@ -238,7 +238,7 @@ namespace PD2015.Controls
             this.ButtonDataGridView.Size = new System.Drawing.Size(504, 434);
             this.ButtonDataGridView.TabIndex = 0;
             this.ButtonDataGridView.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.ButtonDataGridView_CellLeave);
-            this.ButtonDataGridView.CurrentCellChanged += new System.EventHandler(this.ButtonDataGridView_CellValueChanged);
+            this.ButtonDataGridView.CurrentCellChanged += new System.EventHandler(this.ButtonDataGridView_CurrentCellChanged);
             this.ButtonDataGridView.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.ButtonDataGridView_UserAddedRow);
             this.ButtonDataGridView.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.ButtonDataGridView_RowsRemoved);
             //
