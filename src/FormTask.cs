@@ -306,12 +306,11 @@ namespace PD2015
 
         #region Event-specific helpers
 
-        private void SetEventNameTextBox(string eventName, string eventType)
+        private void SetEventNameTextBox(string eventName, string shapeName)
         {
-            // eventType is the shape name. A name beginning with "Start" or "Stop", such as
-            // "Start.12", locks the name box. IndexOf(string) is culture-sensitive and
-            // case-sensitive.
-            var hideEventName = eventType.IndexOf("Start") == 0 || eventType.IndexOf("Stop") == 0;
+            // A shape name beginning with "Start" or "Stop", such as "Start.12", locks the name
+            // box. IndexOf(string) is culture-sensitive and case-sensitive.
+            var hideEventName = shapeName.IndexOf("Start") == 0 || shapeName.IndexOf("Stop") == 0;
             EventNameTextBox.Enabled = !hideEventName;
             // The name shown is trimmed by ExtractEventNameWithoutWorkItems, so saving writes back
             // the text without the suffix.
