@@ -255,7 +255,7 @@ namespace PD2015
         private void FieldTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Resolve current selection (strongly typed)
-            var selected = FieldTypeComboBox.SelectedItem as ProcessFieldsType? ?? (ProcessFieldsType)FieldTypeComboBox.SelectedItem;
+            var selected = (ProcessFieldsType)FieldTypeComboBox.SelectedItem;
 
             // Skip event if selection hasn’t changed
             if (!isLoadingRowData && selected == previousFieldType)
