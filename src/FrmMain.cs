@@ -3160,8 +3160,7 @@ namespace PD2015
                     File.Delete(fileName);
                 }
 
-                string processToExtract = processNodeName.Substring(0, processNodeName.IndexOf(" - ")).Trim();
-                string processVersion = processNodeName.Substring(processNodeName.IndexOf(" - v") + 4);
+                var (processToExtract, processVersion) = ProcessNameAndVersion(processNodeName);
 
                 var processIdToExtract = int.Parse(GetRecordValue("Select ProcessId from ATProcessDefinition Where ProcessName = @processToExtract AND ProcessVersion = @processVersion", "ProcessId",
                     new Dictionary<string, string>
@@ -3261,12 +3260,7 @@ namespace PD2015
         {
             try
             {
-                string processToDelete = node.Text.Substring(0, node.Text.IndexOf(" - ")).Trim();
-                string versionToDelete = node.Text.Substring(node.Text.IndexOf(" - v") + 4);
-                if (versionToDelete.Contains(@"."))
-                {
-                    versionToDelete = versionToDelete.Substring(0, versionToDelete.IndexOf(@"."));
-                }
+                var (processToDelete, versionToDelete) = ProcessNameAndVersion(node.Text);
 
                 // Deleting is only allowed for the open process or when none is open. Node text is
                 // the comparison.
